@@ -1,0 +1,12 @@
+namespace EHR.Versioning
+{
+    /// <summary>
+    /// Kind of distribution a build belongs to; None is the default value.
+    /// </summary>
+    public enum EhrDistributionType
+    {
+        None,
+        Dev,
+        Live
+    }
+}

@@ -1,0 +1,14 @@
+using FENLEVIA.Valsatra.Exceptions.Model;
+using System;
+
+namespace FENLEVIA.Valsatra.Exceptions
+{
+    public class ValsaTraValidationException : Exception
+    {
+        /// <summary>
+        /// The private setter and the lack of a constructor leave this null unless it is set by
+        /// reflection.
+        /// </summary>
+        public ZlaValidationError[] ValidationErrors { get; private set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Routing
+{
+	/// <summary>
+	/// A named, ordered sequence of wizard steps.
+	/// </summary>
+	public class Route
+	{
+		public Route(string name, IEnumerable<Step> steps)
+		{
+			Name = name;
+			Steps = steps;
+		}
+
+		public string Name { get; private set; }
+
+		public IEnumerable<Step> Steps { get; private set; }
+	}
+}

@@ -1,0 +1,58 @@
+namespace FENLEVIA.WPF.Common.Controls.Controls
+{
+    /// <summary>
+    /// Icon names selectable by controls. Values follow declaration order, so inserting an entry
+    /// shifts the numbers of all later ones.
+    /// </summary>
+    public enum Icons
+    {
+        Alert,
+        AlignCenter,
+        AlignJustify,
+        AlignLeft,
+        AlignRight,
+        Attachement,
+        Autocomplete,
+        Calculator,
+        Calendar,
+        Check,
+        ChevronLeft,
+        ChevronRight,
+        Close,
+        ComboArrow,
+        Comment,
+        Deny,
+        Document,
+        Down,
+        Drag,
+        Edit,
+        Education,
+        EnvelopeClose,
+        EnvelopeOpen,
+        ExternalLink,
+        Find,
+        First,
+        Info,
+        Leave,
+        Left,
+        List,
+        Minus,
+        Mp,
+        Pause,
+        Person,
+        Persons,
+        Play,
+        Plus,
+        Prescription,
+        Radio,
+        Refresh,
+        Right,
+        Spellcheck,
+        Star,
+        TeamViewer,
+        Time,
+        Trash,
+        Up,
+        X,
+    }
+}

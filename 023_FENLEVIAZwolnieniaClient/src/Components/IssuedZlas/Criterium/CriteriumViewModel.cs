@@ -1,0 +1,9 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.IssuedZlas.Criterium
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    public class CriteriumViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENLEVIA.Zwolnienia.Server.Api.Models
+{
+    /// <summary>
+    /// Only paging is sent; there are no filter fields.
+    /// </summary>
+    public class GetUsersRequestModel : PaginatedRequestModel
+    {
+    }
+}
