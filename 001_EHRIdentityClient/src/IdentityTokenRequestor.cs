@@ -33,7 +33,7 @@ namespace EHR.Identity.Client
             // the resource is read each time.
             var credentials = _credentialsProvider.GetCredentials();
 
-            var tokenClient = new TokenClient(credentials.Url + _tokenEndpoint, credentials.ClientId, credentials.ClientSecret);
+            var tokenClient = new TokenClient(new System.Net.Http.HttpClient(), new TokenClientOptions { Address = credentials.Url + _tokenEndpoint, ClientId = credentials.ClientId, ClientSecret = credentials.ClientSecret });
             var response = await tokenClient.RequestRefreshTokenAsync(refreshToken).ConfigureAwait(false);
 
             return ExtractTokenFromResponse(response);
@@ -49,10 +49,10 @@ namespace EHR.Identity.Client
         {
             var credentials = _credentialsProvider.GetCredentials();
 
-            var tokenClient = new TokenClient(credentials.Url + _tokenEndpoint, credentials.ClientId, credentials.ClientSecret);
+            var tokenClient = new TokenClient(new System.Net.Http.HttpClient(), new TokenClientOptions { Address = credentials.Url + _tokenEndpoint, ClientId = credentials.ClientId, ClientSecret = credentials.ClientSecret });
             // Password grant with the configured scopes; throws EhrTokenNotIssuedException when no
             // access token comes back.
-            var response = await tokenClient.RequestResourceOwnerPasswordAsync(userName, password, credentials.Scopes).ConfigureAwait(false);
+            var response = await tokenClient.RequestPasswordTokenAsync(userName, password, credentials.Scopes).ConfigureAwait(false);
 
             var token = ExtractTokenFromResponse(response);
 

@@ -5,7 +5,7 @@ namespace FENLEVIA.Common.Time
     public static class DateAndTimeExtensions
     {
         public static DateAndTime ToDateAndTime(this DateTime dt)
-            => new DateAndTime(Date: dt.ToDate(), Time: dt.TimeOfDay);
+            => new DateAndTime(date: dt.ToDate(), time: dt.TimeOfDay);
         public static TimeSpan ToTime(this DateAndTime dt) => dt.Time;
         /// <summary>
         /// The time of day is added onto local midnight, so the result is always Local kind.
