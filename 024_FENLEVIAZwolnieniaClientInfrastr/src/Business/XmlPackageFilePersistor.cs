@@ -1,9 +1,27 @@
+using System.IO;
+using System.Text;
+using FENLEVIA.Zwolnienia.API.Model;
+using Microsoft.Win32;
+
 namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
 {
     /// <summary>
-    /// Implements the interface with no members of its own.
+    /// Writes the transformed (HTML) form of a preview package to a file the user picks.
     /// </summary>
     public class XmlPackageFilePersistor : IXmlPackageFilePersistor
     {
+        public void Save(XmlPreviewPackageDto dto)
+        {
+            var dialog = new SaveFileDialog
+            {
+                DefaultExt = ".html",
+                Filter = "Pliki HTML (*.html)|*.html"
+            };
+            if (dialog.ShowDialog() != true)
+            {
+                return;
+            }
+            File.WriteAllText(dialog.FileName, dto.Transformed, Encoding.UTF8);
+        }
     }
 }

@@ -80,8 +80,8 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors
             {
                 _changesNotifier?.NotifyChange(
                     new ZlaChangeArgs(
-                        zlas[0]?.DocumentId?.Number, 
-                        zlas[0]?.DocumentId?.Series, false, ChangeType.Created));
+                        zlas[0]?.DocumentId?.Series, 
+                        zlas[0]?.DocumentId?.Number, false, ChangeType.Created));
 
                 return;
             }
