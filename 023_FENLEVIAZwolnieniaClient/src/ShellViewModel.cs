@@ -21,7 +21,7 @@ namespace FENLEVIA.Zwolnienia.Client
         /// </summary>
         public ShellViewModel(BaseInjectionParameters p, ToolbarViewModel toolbar, HostViewModel host, StatusViewModel status) : base(p)
         {
-            ActivateItem(host);
+            ActivateItemAsync(host);
 
             Status = status;
             Toolbar = toolbar;

@@ -69,7 +69,7 @@ namespace FENLEVIA.Zwolnienia.Client.EntryPoint
         {
             _app.ShutdownMode = ShutdownMode.OnExplicitShutdown;
 
-            sender.TryClose();
+            sender.TryCloseAsync();
 
             // The normal mode is restored before the shell opens, so closing the shell ends the
             // application.

@@ -26,7 +26,7 @@ namespace FENLEVIA.Zwolnienia.Client.Host
 
         public Task<bool> NavigationRequested(IPage page)
         {
-            ActivateItem(page);
+            ActivateItemAsync(page);
             return Task.FromResult(true);
         }
 

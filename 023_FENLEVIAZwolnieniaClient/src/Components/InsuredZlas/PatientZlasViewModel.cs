@@ -4,9 +4,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.InsuredZlas
     using FENLEVIA.Zwolnienia.Client.Components.InsuredZlas.InsuredDisplay;
     using FENLEVIA.Zwolnienia.Client.Components.Paginator;
     using FENLEVIA.Zwolnienia.Client.Components.ZlaList;
-    using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Entities;
     using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
-    using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Translators;
     using FENLEVIA.Zwolnienia.Client.Screens.PreviewZla;
     using FENLEVIA.Zwolnienia.Client.Zla;
     using System;

@@ -5,7 +5,6 @@ using FENLEVIA.Zwolnienia.API.Presentation;
 using FENLEVIA.Zwolnienia.Client.Components.PwdlPicker;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
-using FENLEVIA.Zwolnienia.Client.Infrastructure.Loggers;
 using System;
 using System.Threading.Tasks;
 

@@ -50,7 +50,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaUpp
             // An empty or whitespace-only response counts as not found and is reported, instead of
             // saving an empty file.
             if (string.IsNullOrWhiteSpace(upp)) {
-                _e.RaiseError($"Nie znaleziono UPP dla {this.Id?.ToString()} - {this.KindPicker.Selected.Kind}");
+                _e.RaiseError($"Nie znaleziono UPP dla {this.Id?.ToString()} - {this.KindPicker.Selected.Kind}", null);
                 return false; 
             }
             // File name example: series, number and kind joined with no separators, so series "AB"
@@ -58,7 +58,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaUpp
             var name = $"{this.Id?.Serie}{this.Id?.Number}{this.KindPicker?.Selected?.Kind}";
             // Returns false when saving throws, rather than letting the exception escape to the
             // caller.
-            return _e.Execute(() => this._persistor.SaveFile(name, upp), defaultValue: false);
+            return _e.Execute(() => this._persistor.SaveFile(name, upp), fallback: false);
         }
 
         protected override void OnDisposing()

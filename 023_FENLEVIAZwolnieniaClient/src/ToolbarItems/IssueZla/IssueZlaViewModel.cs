@@ -25,12 +25,12 @@ namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.IssueZla
 
 		#region Activation
 
-		protected override void OnActivate()
+		protected override Task OnActivateAsync(System.Threading.CancellationToken cancellationToken)
 		{
 			// The issuing component is activated before the base activation runs.
 			Issuing?.Activate();
 
-			base.OnActivate();
+			return base.OnActivateAsync(cancellationToken);
 		}
 
 		#endregion

@@ -58,7 +58,7 @@ namespace FENLEVIA.Zwolnienia.Client.UserCreation.AttachMpAccount
 		{
 			// With defaultValue false, a failure inside the validator counts as an invalid account
 			// instead of letting navigation continue.
-			return _e.ExecuteAsync( () => _accountValidator.Validate(User.Username, User.Password), defaultValue:false );
+			return _e.ExecuteAsync( () => _accountValidator.Validate(User.Username, User.Password), fallback:false );
 		}
 
 		#endregion

@@ -5,7 +5,6 @@ using FENLEVIA.Valsatra.Model.Enums;
 using FENLEVIA.Valsatra.Model.Extensions;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API.Attributes;
-using FENLEVIA.Zwolnienia.Client.Zla.DiseaseLetterForChild;
 using System;
 using System.Threading.Tasks;
 using FENLEVIA.Common.Helpers;

@@ -5,7 +5,6 @@ using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API.Attributes;
 using FENLEVIA.Zwolnienia.Client.Components.DatePeriod;
-using FENLEVIA.Zwolnienia.Client.Infrastructure.Logging;
 using FENLEVIA.Zwolnienia.Client.Zla.Caretaker;
 using FENLEVIA.Zwolnienia.Client.Zla.Codes;
 using FENLEVIA.Zwolnienia.Client.Zla.Icd10;

@@ -1,6 +1,5 @@
 using FENLEVIA.Valsatra.Model;
 using FENLEVIA.WPF.Components.Base;
-using FENLEVIA.Zwolnienia.Client.UtilityExtensions;
 using System;
 
 namespace FENLEVIA.Zwolnienia.Client.Components.Payers.Payer
