@@ -25,7 +25,7 @@ namespace FENLEVIA.Common.WPF.Monitors.ScrollViewerMonitors
 
         public ScrollViewerEdgeMonitors(ScrollViewer viewer)
         {
-            _requiryInvalidatorExecutor = new Delayed(() => InvalidateRequeryIfNeeded());
+            _requiryInvalidatorExecutor = new Delayed(() => InvalidateRequeryIfNeeded(), null);
 
             _pageLeft = new PageLeftCanExecuteMonitor(viewer);
             _lineLeft = new LineLeftCanExecuteMonitor(viewer);

@@ -29,7 +29,7 @@ namespace FENLEVIA.WPF.Common.Controls.Services
             _maxItemsCount    = maxItemsCount;
             _context           = context;
             _requestDataHooks  = requestDataHooks;
-            _requestDataExecutor = new ParametrizedDelayed<Guid>(UpdateItemsSourceAsync, latency: executionLatency, maxWaitTime: 100);
+            _requestDataExecutor = new ParametrizedDelayed<Guid>(UpdateItemsSourceAsync, null, delay: executionLatency, timeQuantSize: 100);
         }
 
         internal void RequestUpdateItemsSource(string input)
