@@ -49,7 +49,7 @@ namespace FENLEVIA.WPF.Components.Base
         /// <summary>
         /// Passing null closes the view without a dialog result.
         /// </summary>
-        protected void CloseView() => TryClose(null);
+        protected void CloseView() => TryCloseAsync(null);
 
         protected virtual void OnDisposing() { }
 

@@ -68,7 +68,7 @@ namespace FENLEVIA.WPF.Components.Base
 
         public void CloseView(bool? result = null)
         {
-            TryClose(result);
+            TryCloseAsync(result);
         }
 
         protected INavigator _n => _p.Navigator;

@@ -143,13 +143,13 @@ namespace FENLEVIA.WPF.Components.Components.Address
             : base(p, onValidatedValuesChanged)
         {
             _partsProvider = partsProvider;
-            Suggestion = finderFactory.Create(SuggestionsProvider, OnSuggestionChanged, OnValidatedValueChanged: () => NotifyInnerValidation(() => Suggestion));
+            Suggestion = finderFactory.Create(SuggestionsProvider, OnSuggestionChanged, onValidatedValuesChanged: () => NotifyInnerValidation(() => Suggestion));
             Country = finderFactory.Create(CountriesProvider, OnCountryChanged, cdto?.Country, notNull, () => NotifyInnerValidation(() => Country));
             City = autoCompleteFactory.Create(CitiesProvider, null, cdto?.City, notNull, () => NotifyInnerValidation(() => City));
             // Commune starts as required only when the initial address is local; OnCountryChanged
             // keeps this in step afterwards.
             Commune = finderFactory.Create(CommunesProvider, null, cdto?.Commune, cdto?.IsLocal == true, () => NotifyInnerValidation(() => Commune));
-            Street = autoCompleteFactory.Create(StreetsProvider, null, cdto?.Street, OnValidatedValueChanged: () => NotifyInnerValidation(() => Street));
+            Street = autoCompleteFactory.Create(StreetsProvider, null, cdto?.Street, onValidatedValuesChanged: () => NotifyInnerValidation(() => Street));
         }
 
         /// <summary>

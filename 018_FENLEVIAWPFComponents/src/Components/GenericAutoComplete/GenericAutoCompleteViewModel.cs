@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using FENLEVIA.WPF.Components.Base;
-using FENLEVIA.WPF.Components.Commands;
 
 namespace FENLEVIA.WPF.Components.Components.GenericAutoComplete
 {
