@@ -138,9 +138,10 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
         private void OnBuisnessValidationStateChanged(bool isLocallyValid)
         {
             this.CanBeIssued = isLocallyValid;
-            // Leave asks for a backward-issue reason only when a validated packet carries a
-            // backward certificate.
-            this.Leave.NeedsBackwardReason = Validation.NeedsBackwardReason;
+            // Leave asks for a backward-issue reason when a validated packet carries a backward
+            // certificate or when the leave start date needs one.
+            this.Leave.NeedsBackwardReason = Validation.NeedsBackwardReason
+                || (this.Leave.LeavePeriod?.From?.Date is DateTime leaveFrom && _e.Execute(() => _willNeedReasonProvider.Determine(leaveFrom)));
         }
         #endregion
 

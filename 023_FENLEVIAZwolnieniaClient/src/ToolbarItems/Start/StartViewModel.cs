@@ -10,6 +10,8 @@ namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.Start
 	{
 		public MpWebMessagesViewModel WebMessages { get; }
 
+		public MpValsatraMessagesViewModel ValsatraMessages { get; }
+
 		public string Username { get; }
 
 		public StartViewModel(BaseInjectionParameters p,
@@ -18,8 +20,8 @@ namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.Start
 							IUserSettingsProvider settingsProvider)
 						: base(p)
 		{
-			// Only the web messages component is created and disposed here.
 			WebMessages			= webMessagesFactory.Create();
+			ValsatraMessages	= valsatraMessagesFactory.Create();
 
 			// Reading settings goes through _e. Username stays null when no settings are stored.
 			Username			= _e.Execute( () => settingsProvider.Get()?.Username );
@@ -30,6 +32,7 @@ namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.Start
 		protected override void OnDisposing()
 		{
 			WebMessages?.Dispose();
+			ValsatraMessages?.Dispose();
 
 			base.OnDisposing();
 		}
