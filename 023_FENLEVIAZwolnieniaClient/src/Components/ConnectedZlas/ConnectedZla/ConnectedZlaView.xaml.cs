@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ConnectedZlas.ConnectedZla
+{
+    public partial class ConnectedZlaView
+    {
+        public ConnectedZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ConnectedZlas
+{
+    public partial class ConnectedZlasView
+    {
+        public ConnectedZlasView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.FilterValueEditor.DateTimeValueEditor
+{
+    public partial class DateTimeValueEditorView
+    {
+        public DateTimeValueEditorView()
+        {
+            InitializeComponent();
+        }
+    }
+}

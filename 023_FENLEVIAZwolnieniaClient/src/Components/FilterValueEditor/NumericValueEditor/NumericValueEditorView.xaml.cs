@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.FilterValueEditor.NumericValueEditor
+{
+    public partial class NumericValueEditorView
+    {
+        public NumericValueEditorView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.FindPatient.PatientIdValidator
+{
+    public partial class PatientIdValidatorView
+    {
+        public PatientIdValidatorView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.FindPatient.PatientSuggestion
+{
+    public partial class PatientSuggestionView
+    {
+        public PatientSuggestionView()
+        {
+            InitializeComponent();
+        }
+    }
+}

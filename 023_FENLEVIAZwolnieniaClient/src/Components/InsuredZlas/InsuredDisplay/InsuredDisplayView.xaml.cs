@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.InsuredZlas.InsuredDisplay
+{
+    public partial class InsuredDisplayView
+    {
+        public InsuredDisplayView()
+        {
+            InitializeComponent();
+        }
+    }
+}

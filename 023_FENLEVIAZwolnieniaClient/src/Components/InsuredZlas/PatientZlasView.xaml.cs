@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.InsuredZlas
+{
+    public partial class PatientZlasView
+    {
+        public PatientZlasView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Issuing
+{
+    public partial class IssuingZlaView
+    {
+        public IssuingZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.MpWebMessages
+{
+    public partial class MpWebMessagesView
+    {
+        public MpWebMessagesView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.MpWebMessages.WebMessage
+{
+    public partial class WebMessageView
+    {
+        public WebMessageView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Paginator
+{
+    public partial class PaginatorView
+    {
+        public PaginatorView()
+        {
+            InitializeComponent();
+        }
+    }
+}

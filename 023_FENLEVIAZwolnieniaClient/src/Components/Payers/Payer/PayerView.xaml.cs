@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Payers.Payer
+{
+    public partial class PayerView
+    {
+        public PayerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Payers
+{
+    public partial class PayersView
+    {
+        public PayersView()
+        {
+            InitializeComponent();
+        }
+    }
+}

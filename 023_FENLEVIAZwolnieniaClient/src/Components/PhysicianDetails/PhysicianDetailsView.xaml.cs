@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.PhysicianDetails
+{
+    public partial class PhysicianDetailsView
+    {
+        public PhysicianDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

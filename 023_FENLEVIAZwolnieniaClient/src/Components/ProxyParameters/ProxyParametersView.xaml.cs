@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ProxyParameters
+{
+    public partial class ProxyParametersView
+    {
+        public ProxyParametersView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.PwdlPicker
+{
+    public partial class PwdlPickerView
+    {
+        public PwdlPickerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Settings.Certificate
+{
+    public partial class CertificateView
+    {
+        public CertificateView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Settings.PickCertificatePath
+{
+    public partial class PickCertificatePathView
+    {
+        public PickCertificatePathView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Settings.SpecifyCertificate
+{
+    public partial class SpecifyCertificateView
+    {
+        public SpecifyCertificateView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.Version
+{
+    public partial class VersionView
+    {
+        public VersionView()
+        {
+            InitializeComponent();
+        }
+    }
+}

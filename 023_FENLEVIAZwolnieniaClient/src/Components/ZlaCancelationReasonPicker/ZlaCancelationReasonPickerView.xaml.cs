@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ZlaCancelationReasonPicker
+{
+    public partial class ZlaCancelationReasonPickerView
+    {
+        public ZlaCancelationReasonPickerView()
+        {
+            InitializeComponent();
+        }
+    }
+}

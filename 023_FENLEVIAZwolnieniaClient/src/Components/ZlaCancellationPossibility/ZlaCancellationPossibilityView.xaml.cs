@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ZlaCancellationPossibility
+{
+    public partial class ZlaCancellationPossibilityView
+    {
+        public ZlaCancellationPossibilityView()
+        {
+            InitializeComponent();
+        }
+    }
+}

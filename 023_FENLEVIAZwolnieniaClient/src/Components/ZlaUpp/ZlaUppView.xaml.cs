@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Components.ZlaUpp
+{
+    public partial class ZlaUppView
+    {
+        public ZlaUppView()
+        {
+            InitializeComponent();
+        }
+    }
+}

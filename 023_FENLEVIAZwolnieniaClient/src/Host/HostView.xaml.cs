@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Host
+{
+    public partial class HostView
+    {
+        public HostView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Login
+{
+    public partial class LoginView
+    {
+        public LoginView()
+        {
+            InitializeComponent();
+        }
+    }
+}

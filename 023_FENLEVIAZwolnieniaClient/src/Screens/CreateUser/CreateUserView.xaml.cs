@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.CreateUser
+{
+    public partial class CreateUserView
+    {
+        public CreateUserView()
+        {
+            InitializeComponent();
+        }
+    }
+}

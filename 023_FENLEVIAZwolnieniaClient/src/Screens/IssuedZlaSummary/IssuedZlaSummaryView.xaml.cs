@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.IssuedZlaSummary
+{
+    public partial class IssuedZlaSummaryView
+    {
+        public IssuedZlaSummaryView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.PatientZlas
+{
+    public partial class PatientZlasScreenView
+    {
+        public PatientZlasScreenView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.PreviewZla
+{
+    public partial class PreviewZlaView
+    {
+        public PreviewZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.RemoveZla
+{
+    public partial class RemoveZlaView
+    {
+        public RemoveZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

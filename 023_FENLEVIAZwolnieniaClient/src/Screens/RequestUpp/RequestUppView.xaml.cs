@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Screens.RequestUpp
+{
+    public partial class RequestUppView
+    {
+        public RequestUppView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Status
+{
+    public partial class StatusView
+    {
+        public StatusView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Toolbar
+{
+    public partial class ToolbarView
+    {
+        public ToolbarView()
+        {
+            InitializeComponent();
+        }
+    }
+}

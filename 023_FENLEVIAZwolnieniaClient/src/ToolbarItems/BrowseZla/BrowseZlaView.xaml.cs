@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.BrowseZla
+{
+    public partial class BrowseZlaView
+    {
+        public BrowseZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

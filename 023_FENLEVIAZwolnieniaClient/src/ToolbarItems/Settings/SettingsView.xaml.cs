@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.ToolbarItems.Settings
+{
+    public partial class SettingsView
+    {
+        public SettingsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

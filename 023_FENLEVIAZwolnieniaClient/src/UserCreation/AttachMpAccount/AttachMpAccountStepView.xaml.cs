@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.UserCreation.AttachMpAccount
+{
+    public partial class AttachMpAccountStepView
+    {
+        public AttachMpAccountStepView()
+        {
+            InitializeComponent();
+        }
+    }
+}

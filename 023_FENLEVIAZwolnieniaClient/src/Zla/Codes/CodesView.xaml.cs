@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
+{
+    public partial class CodesView
+    {
+        public CodesView()
+        {
+            InitializeComponent();
+        }
+    }
+}

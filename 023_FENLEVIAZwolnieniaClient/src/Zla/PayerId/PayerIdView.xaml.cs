@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Zla.PayerId
+{
+    public partial class PayerIdView
+    {
+        public PayerIdView()
+        {
+            InitializeComponent();
+        }
+    }
+}

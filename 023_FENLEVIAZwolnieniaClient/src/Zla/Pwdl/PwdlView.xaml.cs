@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Zla.Pwdl
+{
+    public partial class PwdlView
+    {
+        public PwdlView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Zwolnienia.Client.Zla
+{
+    public partial class ZlaView
+    {
+        public ZlaView()
+        {
+            InitializeComponent();
+        }
+    }
+}
