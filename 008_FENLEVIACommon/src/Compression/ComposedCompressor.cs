@@ -45,7 +45,7 @@ namespace FENLEVIA.Common.Compression
         public byte[] Decompress(byte[] input)
         {
             // The last layer applied has to be removed first, hence the reversed order.
-            foreach (var compressor in _compressors.Reverse())
+            foreach (var compressor in Enumerable.Reverse(_compressors))
             {
                 input = compressor.Decompress(input);
             }

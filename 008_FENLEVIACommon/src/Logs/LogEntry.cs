@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using FENLEVIA.Common.Integration;
 using FENLEVIA.Common.Utils;
 
 namespace FENLEVIA.Common.Logs

@@ -3,7 +3,7 @@ using System.Text;
 using Microsoft.Extensions.Logging;
 using FENLEVIA.Common.Utils;
 using LogLevel = FENLEVIA.Common.Logs.LogLevel;
-using MS = Microsoft.Extensions.Logging;
+using MEL = Microsoft.Extensions.Logging;
 
 namespace FENLEVIA.Common.Logs
 {
@@ -22,7 +22,7 @@ namespace FENLEVIA.Common.Logs
         IDisposable ILogger.BeginScope<TState>(TState state)
             => new DummyScope<TState>(state);
 
-        bool ILogger.IsEnabled(MS.LogLevel logLevel)
+        bool ILogger.IsEnabled(MEL.LogLevel logLevel)
         {
             return CheckLevel(logLevel);
         }
@@ -32,7 +32,7 @@ namespace FENLEVIA.Common.Logs
         /// the state and, below Error, the exception text; formatter is never called, so the state
         /// is written through its own ToString.
         /// </summary>
-        void ILogger.Log<TState>(MS.LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter)
+        void ILogger.Log<TState>(MEL.LogLevel logLevel, EventId eventId, TState state, Exception? exception, Func<TState, Exception?, string> formatter)
         {
             var level = Convert(logLevel);
             if (CheckLevel(level))
@@ -118,7 +118,7 @@ namespace FENLEVIA.Common.Logs
         #endregion
 
         #region Private
-        private bool CheckLevel(MS.LogLevel logLevel)
+        private bool CheckLevel(MEL.LogLevel logLevel)
             => CheckLevel(Convert(logLevel));
         private bool CheckLevel(LogLevel logLevel)
             => Owner.CheckLevel(logLevel);
@@ -127,16 +127,16 @@ namespace FENLEVIA.Common.Logs
         /// Maps the six standard levels onto four: Trace and Debug both become Verbose and Critical
         /// becomes Error. An undefined value throws instead of being dropped.
         /// </summary>
-        private LogLevel Convert(MS.LogLevel logLevel)
+        private LogLevel Convert(MEL.LogLevel logLevel)
             => logLevel switch
                 {
-                    MS.LogLevel.Trace => LogLevel.Verbose,
-                    MS.LogLevel.Debug => LogLevel.Verbose,
-                    MS.LogLevel.Information => LogLevel.Info,
-                    MS.LogLevel.Warning => LogLevel.Warning,
-                    MS.LogLevel.Error => LogLevel.Error,
-                    MS.LogLevel.Critical => LogLevel.Error,
-                    MS.LogLevel.None => LogLevel.None,
+                    MEL.LogLevel.Trace => LogLevel.Verbose,
+                    MEL.LogLevel.Debug => LogLevel.Verbose,
+                    MEL.LogLevel.Information => LogLevel.Info,
+                    MEL.LogLevel.Warning => LogLevel.Warning,
+                    MEL.LogLevel.Error => LogLevel.Error,
+                    MEL.LogLevel.Critical => LogLevel.Error,
+                    MEL.LogLevel.None => LogLevel.None,
                     _ => throw new NotImplementedException(logLevel.ToString())
                 };
 

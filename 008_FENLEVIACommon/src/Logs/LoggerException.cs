@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using FENLEVIA.Common.Integration;
 
 namespace FENLEVIA.Common.Logs
 {

@@ -16,7 +16,7 @@ namespace FENLEVIA.Common.Utils {
     public static void InitializeSecurityProtocols(bool tls13 = false) {
 
       // current
-      SecurityProtocolType current = ServicePointManager.SecurityProtocol;
+      SecurityProtocolType current = (SecurityProtocolType)ServicePointManager.SecurityProtocol;
 
       // new
       SecurityProtocolType newer = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls12;
@@ -29,7 +29,7 @@ namespace FENLEVIA.Common.Utils {
 
       // set if necessary
       if (current < newer) {
-        ServicePointManager.SecurityProtocol = newer;
+        ServicePointManager.SecurityProtocol = (System.Net.SecurityProtocolType)newer;
       }
     }
 

@@ -12,6 +12,14 @@ namespace FENLEVIA.Common.Utils
         IEnumerable<TSource> Source { get; }
     }
 
+    public interface ICompositeGrouping<out TSource> : ICompositeGrouping<TSource, ICompositeGrouping<TSource>>
+    {
+    }
+
+    public interface IGroupComposer<TSource> : IGroupComposerBase<TSource, IGroupComposer<TSource>>
+    {
+    }
+
     public interface IGroupComposerBase<TSource, TComposer> : INode<TComposer>
         where TComposer : IGroupComposerBase<TSource, TComposer>
     {

@@ -1,0 +1,8 @@
+namespace FENLEVIA.Common.Security
+{
+    public class User
+    {
+        public string Id { get; set; }
+        public string Username { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENLEVIA.Common.Server
+{
+    /// <summary>
+    /// One running service, as listed by IRunningServicesProvider.
+    /// </summary>
+    public class RunningServiceInfo
+    {
+    }
+}
