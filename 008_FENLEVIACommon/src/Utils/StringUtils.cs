@@ -69,9 +69,9 @@ namespace FENLEVIA.Common.Utils
 		}
 
 		/// <summary>
-		/// Line breaks become spaces, so the text fits on one line.
+		/// Carriage returns are dropped and line feeds become spaces, so the text fits on one line.
 		/// </summary>
-		public static string RemoveWrapCharacters(this string value) => value.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ');
+		public static string RemoveWrapCharacters(this string value) => value.Replace("\r", string.Empty).Replace('\n', ' ');
 
 		public static string RemoveMultipleSpaces(this string value) => Regex.Replace(value, " {2,}", " ");
 

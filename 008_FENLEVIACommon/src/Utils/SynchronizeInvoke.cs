@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace FENLEVIA.Common.Utils
@@ -28,7 +30,7 @@ namespace FENLEVIA.Common.Utils
 			{
 				try
 				{
-					result.Result = method.DynamicInvoke(args);
+					result.Result = Call(method, args);
 				}
 				catch (Exception ex)
 				{
@@ -54,8 +56,24 @@ namespace FENLEVIA.Common.Utils
 		public object Invoke(Delegate method, object[] args)
 		{
 			object result = null;
-			this._context.Send(state => result = method.DynamicInvoke(args), null);
+			this._context.Send(state => result = Call(method, args), null);
 			return result;
+		}
+
+		/// <summary>
+		/// Calls the delegate and lets its own exception through, not the reflection wrapper.
+		/// </summary>
+		private static object Call(Delegate method, object[] args)
+		{
+			try
+			{
+				return method.DynamicInvoke(args);
+			}
+			catch (TargetInvocationException ex) when (ex.InnerException != null)
+			{
+				ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+				throw;
+			}
 		}
 
 		private class AsyncResult : IAsyncResult

@@ -8,13 +8,15 @@ namespace FENLEVIA.Common.Utils
 	public static class ThreadingUtils
 	{
 		/// <summary>
-		/// Runs the action on a new named background thread, already started.
+		/// Runs the action on a new background thread, named when a name is given, already started.
 		/// </summary>
 		public static Thread InvokeAsync(Action action) => InvokeAsync(null, action);
 
 		public static Thread InvokeAsync(string name, Action action)
 		{
-			var thread = new Thread(() => action()) { Name = name, IsBackground = true };
+			var thread = new Thread(() => action()) { IsBackground = true };
+			if (name != null)
+				thread.Name = name;
 			thread.Start();
 			return thread;
 		}
