@@ -15,7 +15,5 @@ namespace FENLEVIA.Common.Enums
 
         public static implicit operator E<TEnum>(TEnum value) => new E<TEnum>(value);
         public static implicit operator TEnum(E<TEnum> e) => e.Value;
-
-        public override string ToString() => Value.ToString();
     }
 }

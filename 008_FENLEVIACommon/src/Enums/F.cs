@@ -15,7 +15,5 @@ namespace FENLEVIA.Common.Enums
 
         public static implicit operator F<TEnum>(TEnum? value) => new F<TEnum>(value);
         public static implicit operator TEnum?(F<TEnum> f) => f.Value;
-
-        public override string ToString() => Value?.ToString() ?? string.Empty;
     }
 }
