@@ -1,8 +1,5 @@
-using FENLEVIA.WPF.Common.Enumerables;
 using FENLEVIA.WPF.Components;
 using FENLEVIA.WPF.Components.NinjectBoostrapper;
-using FENLEVIA.WPF.Components.Pages.Filter.FilterControl.Components.FilterValueEditor;
-using FENLEVIA.WPF.Components.Services;
 using FENLEVIA.Zwolnienia.Client.Components.FilterValueEditor;
 using FENLEVIA.Zwolnienia.Client.Components.IssuedZlas;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Client;

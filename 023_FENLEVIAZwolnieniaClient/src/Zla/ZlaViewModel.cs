@@ -2,7 +2,6 @@ using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using FENLEVIA.WPF.Components.Base;
-using FENLEVIA.WPF.Validation.Validation;
 using FENLEVIA.Zwolnienia.Client.Helpers;
 using FENLEVIA.Zwolnienia.Client.Zla.AdditionalData;
 using FENLEVIA.Zwolnienia.Client.Zla.Leave;

@@ -2,7 +2,6 @@ using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
-using FENLEVIA.WPF.Common.Messages;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API;
 using FENLEVIA.Zwolnienia.Client.Components.Payers;

@@ -1,6 +1,5 @@
 using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Enums;
-using FENLEVIA.WPF.Common.Messages;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API.Attributes;
 using FENLEVIA.Zwolnienia.Client.Components.DocumentKindPicker;

@@ -1,6 +1,5 @@
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Validators;
-using FENLEVIA.WPF.Common.Messages;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Components.Components.ExecutionSemaphore;
 using FENLEVIA.WPF.Validation.API;

@@ -1,5 +1,4 @@
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
-using FENLEVIA.Valsatra.Model.Extensions;
 using FENLEVIA.WPF.Components.Base;
 using System;
 using FENLEVIA.Valsatra.Model;

@@ -1,6 +1,5 @@
 using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
-using FENLEVIA.Valsatra.Model.Extensions;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API.Attributes;
 using System;

@@ -2,7 +2,6 @@ using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using FENLEVIA.Valsatra.Model.Enums;
-using FENLEVIA.Valsatra.Model.Extensions;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API.Attributes;
 using System;
