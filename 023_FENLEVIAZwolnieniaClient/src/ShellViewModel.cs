@@ -4,6 +4,7 @@ using FENLEVIA.Zwolnienia.Client.Host;
 using FENLEVIA.Zwolnienia.Client.Status;
 using FENLEVIA.Zwolnienia.Client.Toolbar;
 using System.Threading.Tasks;
+using Caliburn.Micro;
 
 namespace FENLEVIA.Zwolnienia.Client
 {
@@ -16,12 +17,12 @@ namespace FENLEVIA.Zwolnienia.Client
         public StatusViewModel Status { get; }
 
         /// <summary>
-        /// The host is activated as the conducted item before the toolbar is initialized, so
-        /// toolbar navigation has an active host to work with.
+        /// The host is conducted with the shell (activated and closed with it) before the toolbar is
+        /// initialized, so toolbar navigation has a host to work with.
         /// </summary>
         public ShellViewModel(BaseInjectionParameters p, ToolbarViewModel toolbar, HostViewModel host, StatusViewModel status) : base(p)
         {
-            ActivateItemAsync(host);
+            host.ConductWith(this);
 
             Status = status;
             Toolbar = toolbar;

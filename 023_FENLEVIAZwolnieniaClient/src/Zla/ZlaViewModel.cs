@@ -96,12 +96,12 @@ namespace FENLEVIA.Zwolnienia.Client.Zla
         {
             // Each callback revalidates only its own section's property on this view model.
             Id = zlaIdFactory.Create(dto?.Id, zla?.DocumentId, onValidatedValuesChanged: () => { ValidateProperty(() => Id); });
-            Patient = patientFactory.Create(dto?.Patient, zla: zla?.Patient, onValidatedValuesChanged: () => { ValidateProperty(() => Patient); });
-            // The last issuer's full name is taken from PastLeaveIssuingReason.
-            Leave = leaveFactory.Create(dto?.LeaveData, zla: zla?.Leave, fullNameOfLastIssuer: zla?.AdditionalInfo?.PastLeaveIssuingReason, onValidatedValuesChanged: () => { ValidateProperty(() => Leave); });
-            PayerId = payerIdFactory.Create(dto?.PayerId, zla: zla?.Payer?.PayerId, onValidatedValuesChanged: () => { ValidateProperty(() => PayerId); });
-            Pwdl = pwdlFactory.Create(zla: zla?.Subject, onValidatedValuesChanged: () => { ValidateProperty(() => Pwdl); });
-            Physician = physicianFactory.Create(dto?.Physician, zla: zla?.Physician, onValidatedValuesChanged: () => { ValidateProperty(() => Physician); });
+            Patient = patientFactory.Create(dto?.Patient, patient: zla?.Patient, onValidatedValuesChanged: () => { ValidateProperty(() => Patient); });
+            // The backward reason is taken from PastLeaveIssuingReason.
+            Leave = leaveFactory.Create(dto?.LeaveData, zlaData: zla?.Leave, backwardReason: zla?.AdditionalInfo?.PastLeaveIssuingReason, onValidatedValuesChanged: () => { ValidateProperty(() => Leave); });
+            PayerId = payerIdFactory.Create(dto?.PayerId, payerId: zla?.Payer?.PayerId, onValidatedValuesChanged: () => { ValidateProperty(() => PayerId); });
+            Pwdl = pwdlFactory.Create(subject: zla?.Subject, onValidatedValuesChanged: () => { ValidateProperty(() => Pwdl); });
+            Physician = physicianFactory.Create(dto?.Physician, physician: zla?.Physician, onValidatedValuesChanged: () => { ValidateProperty(() => Physician); });
             // False when zla or its additional info is null.
             Additional = additionalFactory.Create(zla?.AdditionalInfo?.DontSendInformationToPayer == true, onValidatedValuesChanged: () => { ValidateProperty(() => Additional); });
 

@@ -46,54 +46,53 @@ namespace FENLEVIA.Zwolnienia.Client.Components.FilterValueEditor
     /// </summary>
     private static Dictionary<ZlaKsiColumn, Func<ValueEditorFactoryProxy, string, Action, IFilterValueEditor>> _ksiMappings = new Dictionary<ZlaKsiColumn, Func<ValueEditorFactoryProxy, string, Action, IFilterValueEditor>>()
     {
-        { ZlaKsiColumn.EndStatus, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.NotificationType, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.CancelledInIns, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.CancelledInKsi, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.IsDuplicated, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.InKsi, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaKsiColumn.Created, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaKsiColumn.Importance, (f, v, a) => f._numericFactory.Create(v, a) },
-        { ZlaKsiColumn.ModifiedOnInIns, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.ModifiedOnInsDt, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaKsiColumn.InsStatus, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.NoticeNr, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.NotificationNr, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.EndStatusDate, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.ResearchDateFrom, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaKsiColumn.ResearchDateTo, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaKsiColumn.CreatedYear, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.CreatedMonth, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.CreatedDay, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaKsiColumn.SubStatus, (f, v, a) => f._dateTimeFactory.Create(v, a) }
+        { ZlaKsiColumn.Series, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.Number, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.Pesel, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.GivenName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.FamilyName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.LeaveFrom, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaKsiColumn.LeaveTo, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaKsiColumn.DaysInHospital, (f, v, a) => f._numericFactory.Create(v, a) },
+        { ZlaKsiColumn.RelativityCode, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.CareeBirthday, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaKsiColumn.Icd10Code, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.PhysicianGivenName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.PhysicianFamilyName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.PhysicianId, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.IssueDate, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaKsiColumn.Status, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.PayerId, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.PayerIdType, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaKsiColumn.HospitalizedFrom, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaKsiColumn.HospitalizedTo, (f, v, a) => f._dateTimeFactory.Create(v, a) }
     };
 
     /// <summary>
-    /// Columns from the second list use their own table. A column with the same name in both lists,
-    /// such as InKsi, can map to a different editor in each.
+    /// Columns from the second list use their own table.
     /// </summary>
     private static Dictionary<ZlaPueColumn, Func<ValueEditorFactoryProxy, string, Action, IFilterValueEditor>> _pueMappings = new Dictionary<ZlaPueColumn, Func<ValueEditorFactoryProxy, string, Action, IFilterValueEditor>>()
     {
-        { ZlaPueColumn.CasePUE, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.InKsi, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.StatusInKsi, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.InsuredId, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.InsuredIdType, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.GivenName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.FamilyName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.LeaveFrom, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaPueColumn.LeaveTo, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaPueColumn.DaysInHospital, (f, v, a) => f._numericFactory.Create(v, a) },
+        { ZlaPueColumn.RelativityCode, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.CareeBirthday, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaPueColumn.PayerId, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.PayerIdType, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.Icd10Code, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.PhysicianId, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.PhysicianGivenName, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.PhysicianFamilyName, (f, v, a) => f._stringFactory.Create(v, a) },
         { ZlaPueColumn.Status, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.StartDate, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaPueColumn.EndDate, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaPueColumn.Days, (f, v, a) => f._numericFactory.Create(v, a) },
-        { ZlaPueColumn.Reason, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.Start, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaPueColumn.PersonName, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonLastName, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonPESEL, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonNIP, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonAccidentPolicyNr, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonClientNr, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.PersonIXNEZO, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.LastModified, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaPueColumn.ClosingDate, (f, v, a) => f._dateTimeFactory.Create(v, a) },
-        { ZlaPueColumn.ConfirmationStatus, (f, v, a) => f._stringFactory.Create(v, a) },
-        { ZlaPueColumn.ConfirmationDate, (f, v, a) => f._dateTimeFactory.Create(v, a) }
+        { ZlaPueColumn.IssueDate, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaPueColumn.SeriesNumberZla, (f, v, a) => f._stringFactory.Create(v, a) },
+        { ZlaPueColumn.HospitalizedFrom, (f, v, a) => f._dateTimeFactory.Create(v, a) },
+        { ZlaPueColumn.HospitalizedTo, (f, v, a) => f._dateTimeFactory.Create(v, a) }
     };
   }
 }

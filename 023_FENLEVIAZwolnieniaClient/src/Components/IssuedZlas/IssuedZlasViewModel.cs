@@ -52,7 +52,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.IssuedZlas
 
             Finder = finderFactory.Create(OnCriteriasChanged);
             AdvancedCriteria = advancedCriteria.Create(OnCriteriasChanged);
-            List = listFactory.Create(onDetailsRequested: async vm => await OnItemDetailsRequestedAsync(vm));
+            List = listFactory.Create(requestItemCallback: async vm => await OnItemDetailsRequestedAsync(vm));
             Paginator = paginatorFactory.Create(async () => await RequestLoadMoreAsync());
 
             // The returned task is not awaited, so the constructor finishes before the first load
