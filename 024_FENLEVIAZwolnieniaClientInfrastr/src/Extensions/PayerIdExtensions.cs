@@ -13,7 +13,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Extensions
         {
             [PayerIdentifierKind.Nip]=()=>Translations.Get("NipLabel"),
             [PayerIdentifierKind.Pesel]=()=>Translations.Get("PeselLabel"),
-            [PayerIdentifierKind.PassportNumber]=()=>Translations.Get("PassportLabel")
+            [PayerIdentifierKind.Passport]=()=>Translations.Get("PassportLabel")
         };
         /// <summary>
         /// Any other PayerIdentifierKind throws KeyNotFoundException.
