@@ -123,7 +123,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
             this.Validation = validationFactory.Create(Get, OnBuisnessValidationStateChanged);
             // A payer is required only for patients insured in ZUS. The same rule is repeated in
             // OnInsuranceProviderChanged, so both places must change together.
-            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.ZUS);
+            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.Zus);
             // The backing field is written directly so that no validation run starts during
             // construction. Only the date part of the stored creation date is kept.
             this._IssueDate = zla?.AdditionalInfo?.CreationDate?.Date;
@@ -132,7 +132,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
         #region Callbacks
         private void OnInsuranceProviderChanged()
         {
-            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.ZUS);
+            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.Zus);
         }
         private void OnBuisnessValidationStateChanged(bool isLocallyValid)
         {

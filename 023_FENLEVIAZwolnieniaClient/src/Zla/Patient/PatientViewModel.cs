@@ -207,7 +207,7 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Patient
 				Passport,
 				GivenName,
 				FamilyName,
-				InsuredIn ?? InsuranceProvider.NFZ,
+				InsuredIn ?? InsuranceProvider.Zus,
 				BirthDate.HasValue ? new ZusDate(BirthDate.Value) : null,
 				Address.Get());
 		}
