@@ -13,7 +13,7 @@ namespace FENLEVIA.Valsatra
 	public class ClaimsApi : BaseValsatraSessionAwareApi
 	{
 		public ClaimsApi(IZlaSession session)
-			: base(session, checkSession: true)
+			: base(session, assureSession: true)
 		{
 		}
 

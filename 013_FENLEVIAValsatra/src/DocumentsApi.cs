@@ -10,7 +10,6 @@ using FENLEVIA.Valsatra.Serialization.Responses;
 using FENLEVIA.Valsatra.Serialization.Serializers;
 using FENLEVIA.Valsatra.Session;
 using FENLEVIA.Valsatra.Factories;
-using FENLEVIA.Valsatra.Model.ValidateDocuments;
 
 namespace FENLEVIA.Valsatra
 {

@@ -11,7 +11,7 @@ namespace FENLEVIA.Valsatra
 		public const int MaxIdsInSingleCall = 7;
 
 		public DocumentsIdsApi(IZlaSession session)
-			: base(session, checkSession: true)
+			: base(session, assureSession: true)
 		{
 		}
 

@@ -1,3 +1,4 @@
+using FENLEVIA.Valsatra.Conversion;
 using FENLEVIA.Valsatra.Exceptions;
 using FENLEVIA.Valsatra.FluentBuilders;
 using FENLEVIA.Valsatra.Model;

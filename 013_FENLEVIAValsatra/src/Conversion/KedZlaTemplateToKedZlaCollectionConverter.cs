@@ -62,7 +62,7 @@ namespace FENLEVIA.Valsatra.Conversion
             Periods periods = periodsDivisor.DivideIntoPeriods(
                 new UnfitnessPeriodData(psychiatric: template?.Physician?.IsPsychiatrist ?? false,
                     stationaryZozStay: template?.Leave?.StationaryZOZStay ?? false,
-                    creationDate: template.AdditionalInfo.CreationDate.Date, from: from.Value, to: to.Value,
+                    issueDate: template.AdditionalInfo.CreationDate.Date, leaveFrom: from.Value, leaveTo: to.Value,
                     hospitalizationFrom: template.Leave.HospitalizationPeriod?.From?.Date,
                     hospitalizationTo: template.Leave.HospitalizationPeriod?.To?.Date));
 
@@ -139,7 +139,7 @@ namespace FENLEVIA.Valsatra.Conversion
             KedPatient patient = template.Patient;
             KedZlaData data = new KedZlaData(leavePeriod: leavePeriod, hospitalizationPeriod: hospitalizationPeriod,
                 stationaryZozStay: template.Leave.StationaryZOZStay, recommendation: template.Leave.Recommendation,
-                leaveCodes: template.Leave.Codes, statisticalDiseaseCode: template.Leave.Icd10Code?.Icd10Code,
+                codes: template.Leave.Codes, icd10Code: template.Leave.Icd10Code?.Icd10Code,
                 caretaker: template.Leave.CareTaker);
             KedPayer zlaPayer = new ZusPayerDtoToKedPayerConverter().Convert(payer);
             KedPhysician physician = template.Physician;
@@ -151,8 +151,8 @@ namespace FENLEVIA.Valsatra.Conversion
                 : template.AdditionalInfo?.WithoutBackwardReason()
                     .WithNotificationInformation(payer?.DontSendInformation ?? false);
 
-            return new KedZla(id: null, zlaIdentifier: zlaIdentifier, patient: patient, data: data,
-                payer: zlaPayer, physician: physician, subject: subject, additionalInformation: additionalInformation,
+            return new KedZla(insuredPayerId: null, documentId: zlaIdentifier, patient: patient, leave: data,
+                payer: zlaPayer, physician: physician, subject: subject, info: additionalInformation,
                 isBackward);
         }
 

@@ -49,8 +49,8 @@ namespace FENLEVIA.Valsatra.Conversion
                 hospitalizationPeriod: null,
                 stationaryZozStay: false,
                 recommendation: null,
-                leaveCodes: null,
-                statisticalDiseaseCode: null,
+                codes: null,
+                icd10Code: null,
                 caretaker: careTaker
             );
 
@@ -74,7 +74,7 @@ namespace FENLEVIA.Valsatra.Conversion
             );
 
             KedMedicalSubject subject = new KedMedicalSubject(
-                name: currentWorkplaceDescription?.Name,
+                shortName: currentWorkplaceDescription?.Name,
                 nip: currentWorkplaceDescription?.Nip,
                 address: medicalEntityAddress
             );
@@ -92,11 +92,11 @@ namespace FENLEVIA.Valsatra.Conversion
 
             return new KedZlaTemplate(
                 patient: patient,
-                data: data,
+                leave: data,
                 payers: obj?.Payers,
                 physician: physician,
                 subject: subject,
-                additionalInfo: additionalInformation);
+                info: additionalInformation);
         }
     }
 }

@@ -23,9 +23,9 @@ namespace FENLEVIA.Valsatra.Conversion
             }
 
             KedZlaIdentifier id = new KedZlaIdentifier(
-                serialNumber: entity.SeriaZla,
+                series: entity.SeriaZla,
                 number: entity.NumerZla,
-                documentType: ZusZlaDocumentType.Original);
+                type: ZusZlaDocumentType.Original);
 
             // Service value types use the Specified flags; an unset flag maps to null here, not to
             // a default date.
@@ -70,8 +70,8 @@ namespace FENLEVIA.Valsatra.Conversion
                 hospitalizationPeriod: hospitalizationPeriod,
                 stationaryZozStay: entity.PobytStacjonarnyZozSpecified && entity.PobytStacjonarnyZoz,
                 recommendation: entity.WskazanieLekarskie.ToLocalApiRecommendation(),
-                leaveCodes: codes,
-                statisticalDiseaseCode: entity.StatystycznyNumerChoroby,
+                codes: codes,
+                icd10Code: entity.StatystycznyNumerChoroby,
                 caretaker: caretaker);
 
             KedPayer payer = new KedPayer(entity.TypIdentyfikatoraPlatnika.ToLocalApiPayerIdType(),
@@ -92,7 +92,7 @@ namespace FENLEVIA.Valsatra.Conversion
             );
 
             KedMedicalSubject subject = new KedMedicalSubject(
-                name: entity.PwdlNazwaSkrocona,
+                shortName: entity.PwdlNazwaSkrocona,
                 nip: entity.PwdlNip,
                 address: medicalEntityAddress);
 
@@ -109,14 +109,14 @@ namespace FENLEVIA.Valsatra.Conversion
 
 
             KedZla localEntity = new KedZla(
-                id: null,
-                zlaIdentifier: id,
+                insuredPayerId: null,
+                documentId: id,
                 patient: patient,
-                data: data,
+                leave: data,
                 payer: payer,
                 physician: physician,
                 subject: subject,
-                additionalInformation: additionalInformation,
+                info: additionalInformation,
                 isBackward: false);
 
             return localEntity;

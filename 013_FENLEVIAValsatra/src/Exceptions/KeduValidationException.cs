@@ -1,3 +1,4 @@
+using System.Linq;
 using FENLEVIA.Valsatra.Model;
 using System;
 
@@ -8,10 +9,12 @@ namespace FENLEVIA.Valsatra.Exceptions
     /// </summary>
     public class KeduValidationException: Exception
     {
-        /// <summary>
-        /// The private setter and the lack of a constructor leave this null unless it is set by
-        /// reflection.
-        /// </summary>
         public ZusValidationResultDto[] ValidationErrors { get; private set; }
+
+        public KeduValidationException(ZusValidationResultDto[] validationErrors)
+            : base(string.Join(", ", validationErrors?.Select(e => e.ToString()) ?? new string[0]))
+        {
+            ValidationErrors = validationErrors;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using FENLEVIA.Valsatra.Exceptions.Model;
 using System;
 
@@ -5,10 +6,12 @@ namespace FENLEVIA.Valsatra.Exceptions
 {
     public class ValsaTraValidationException : Exception
     {
-        /// <summary>
-        /// The private setter and the lack of a constructor leave this null unless it is set by
-        /// reflection.
-        /// </summary>
         public ZlaValidationError[] ValidationErrors { get; private set; }
+
+        public ValsaTraValidationException(ZlaValidationError[] validationErrors)
+            : base(string.Join(", ", validationErrors?.Select(e => e.ToString()) ?? new string[0]))
+        {
+            ValidationErrors = validationErrors;
+        }
     }
 }

@@ -73,5 +73,10 @@ namespace FENLEVIA.Valsatra.Model
             FamilyName = familyName;
             Exists = exists;
         }
+
+        public ZlaPayerDto(GeneratedProxies._2019_09_20.docTypeRef_Platnik payer)
+            : this(payer?.Nazwa, payer?.Imie, payer?.Nazwisko, payer?.PlatnikIstniejeSpecified == true ? payer.PlatnikIstnieje : (bool?)null)
+        {
+        }
     }
 }

@@ -75,14 +75,14 @@ namespace FENLEVIA.Valsatra.FluentBuilders.Builders
         {
             // Named arguments keep each value on its own parameter even if the KedZla parameter
             // order changes.
-            return new Model.Documents.KedZla(InsuredPayerIdentifier: InsuredPayerIdentifier,
-                                DocumentId: DocumentId,
-                                Patient: Patient,
-                                KedZlaData: KedZlaData,
-                                Payer: Payer,
-                                Physician: Physician,
-                                Subject: Subject,
-                                AdditionalInfo: AdditionalInfo);
+            return new Model.Documents.KedZla(insuredPayerId: InsuredPayerIdentifier,
+                                documentId: DocumentId,
+                                patient: Patient,
+                                leave: KedZlaData,
+                                payer: Payer,
+                                physician: Physician,
+                                subject: Subject,
+                                info: AdditionalInfo);
         }
     }
 }

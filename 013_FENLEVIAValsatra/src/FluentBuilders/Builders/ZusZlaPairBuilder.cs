@@ -79,26 +79,26 @@ namespace FENLEVIA.Valsatra.FluentBuilders.Builders
         public KedZlaPair Build()
         {
             // The Original gets the full data as it was set.
-            var zla = new KedZla(InsuredPayerIdentifier: InsuredPayerIdentifier,
-                               DocumentId: new KedZlaIdentifier(ZlaSerie, ZlaNumber, ZusZlaDocumentType.Original),
-                               Patient: Patient,
-                               KedZlaData: KedZlaData,
-                               Payer: Payer,
-                               Physician: Physician,
-                               Subject: Subject,
-                               AdditionalInfo: AdditionalInfo);
+            var zla = new KedZla(insuredPayerId: InsuredPayerIdentifier,
+                               documentId: new KedZlaIdentifier(ZlaSerie, ZlaNumber, ZusZlaDocumentType.Original),
+                               patient: Patient,
+                               leave: KedZlaData,
+                               payer: Payer,
+                               physician: Physician,
+                               subject: Subject,
+                               info: AdditionalInfo);
 
             // The Copy differs from the Original only in its document type and in sanitized data.
             // When no data was set, both carry null.
             var zlaCopy = new KedZla(
-                InsuredPayerIdentifier: InsuredPayerIdentifier,
-                               DocumentId: new KedZlaIdentifier(ZlaSerie, ZlaNumber, ZusZlaDocumentType.Copy),
-                               Patient: Patient,
-                               KedZlaData: KedZlaData?.GetSanitizedCopyForPayer(),
-                               Payer: Payer,
-                               Physician: Physician,
-                               Subject: Subject,
-                               AdditionalInfo: AdditionalInfo);
+                insuredPayerId: InsuredPayerIdentifier,
+                               documentId: new KedZlaIdentifier(ZlaSerie, ZlaNumber, ZusZlaDocumentType.Copy),
+                               patient: Patient,
+                               leave: KedZlaData?.GetSanitizedCopyForPayer(),
+                               payer: Payer,
+                               physician: Physician,
+                               subject: Subject,
+                               info: AdditionalInfo);
 
             // The Original must go first, since KedZlaPair takes the Original and the Copy by
             // position.

@@ -70,11 +70,11 @@ namespace FENLEVIA.Valsatra.Model.Documents
             return new KedZlaTemplate(
                 patient: new KedPatient(
                     pesel: "11111111116",
-                    zusId: "ASD123412",
-                    firstName: "Jan",
-                    lastName: "Przykładowy",
-                    insurance: InsuranceProvider.Zus,
-                    bornOn: new Common.ZusDate(DateTime.Now),
+                    passport: "ASD123412",
+                    givenName: "Jan",
+                    familyName: "Przykładowy",
+                    insuredIn: InsuranceProvider.Zus,
+                    birthDate: new Common.ZusDate(DateTime.Now),
                     address: KedAddress.Mock()),
                 leave: KedZlaData.Mock(),
                 payers: new[]

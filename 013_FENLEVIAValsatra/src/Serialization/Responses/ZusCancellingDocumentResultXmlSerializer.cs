@@ -31,7 +31,7 @@ namespace FENLEVIA.Valsatra.Serialization.Responses {
         private ZusDocumentsCancellationNotificationResultEntry DeserializeSingleResult(docTypeRef_WynikNotyfikacjiPlatnik r)
         {
             return new ZusDocumentsCancellationNotificationResultEntry(
-                sendingDocumentsStatus: r.PlatnikStatusWysylki,
+                sendStatus: r.PlatnikStatusWysylki,
                 nip: r.Nip,
                 pesel: r.Pesel,
                 passport: r.Paszport

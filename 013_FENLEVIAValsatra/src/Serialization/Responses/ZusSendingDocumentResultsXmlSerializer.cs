@@ -27,10 +27,10 @@ namespace FENLEVIA.Valsatra.Serialization.Responses
             // UPP numbers are null when the service created none. Error code and description are
             // null when there is no error block.
             return new ZusDocumentsSendResultEntry(
-                registerNumbers: r.NrRef,
-                uploadPossibilityTicketNumbers: r.UtworzoneUPP?.Select(u => u.UPP)?.ToArray(),
-                importanceLevel: r.Wynik.ToLocalApi(),
-                error: r.Blad?.KodBledu,
+                ids: r.NrRef,
+                upp: r.UtworzoneUPP?.Select(u => u.UPP)?.ToArray(),
+                status: r.Wynik.ToLocalApi(),
+                errorCode: r.Blad?.KodBledu,
                 errorDescription: r.Blad?.OpisBledu
             );
         }

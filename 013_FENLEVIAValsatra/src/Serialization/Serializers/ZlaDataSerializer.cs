@@ -1,4 +1,3 @@
-using FENLEVIA.Valsatra.GeneratedElements._2019_09_20;
 using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using System.Collections.Generic;
@@ -94,7 +93,7 @@ namespace FENLEVIA.Valsatra.Serialization.Serializers
             return new KedZlaData(
                 leavePeriod: period1,
                 hospitalizationPeriod: period2,
-                stationaryZOZStay: stationaryZOZStay,
+                stationaryZozStay: stationaryZOZStay,
                 recommendation: v.p3.ToLocalApi(),
                 codes: codes,
                 icd10Code: v.p8,

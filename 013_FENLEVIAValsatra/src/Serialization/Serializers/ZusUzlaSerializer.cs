@@ -1,4 +1,3 @@
-using FENLEVIA.Valsatra.GeneratedElements._2019_09_20;
 using FENLEVIA.Valsatra.GeneratedProxies._2019_09_20;
 using FENLEVIA.Valsatra.Model.Documents;
 using System;

@@ -1,4 +1,4 @@
-namespace FENLEVIA.Valsatra.GeneratedProxies._2016_06_01 {
+namespace FENLEVIA.Valsatra.GeneratedProxies._2019_09_20 {
     using System.Xml.Serialization;
 
 

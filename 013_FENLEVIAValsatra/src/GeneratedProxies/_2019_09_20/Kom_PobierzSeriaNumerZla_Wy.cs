@@ -6,7 +6,7 @@
 
 #pragma warning disable 1591
 
-namespace FENLEVIA.Valsatra.GeneratedProxies._2019_04_05 {
+namespace FENLEVIA.Valsatra.GeneratedProxies._2019_09_20 {
     using System.Xml.Serialization;
     
     

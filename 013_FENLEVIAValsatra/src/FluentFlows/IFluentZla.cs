@@ -1,0 +1,10 @@
+using FENLEVIA.Valsatra.FluentFlows.Flows.Session;
+using FENLEVIA.Valsatra.Interfaces;
+
+namespace FENLEVIA.Valsatra.FluentFlows
+{
+    public interface IFluentZla
+    {
+        IFluentZlaSession Create(IUniqueDocumentIdsProvider idsProvider = null);
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENLEVIA.Valsatra.Infrastructure
+{
+    public interface IZusProxyConfiguration
+    {
+        string ServiceUrl { get; }
+
+        string ProxyUrl { get; }
+    }
+}

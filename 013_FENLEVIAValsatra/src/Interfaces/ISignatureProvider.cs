@@ -1,0 +1,7 @@
+namespace FENLEVIA.Valsatra.Interfaces
+{
+    public interface ISignatureProvider
+    {
+        string Sign(string xmlToSign);
+    }
+}

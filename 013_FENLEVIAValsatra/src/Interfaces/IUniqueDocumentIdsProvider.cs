@@ -1,0 +1,7 @@
+namespace FENLEVIA.Valsatra.Interfaces
+{
+    public interface IUniqueDocumentIdsProvider
+    {
+        string[] Get(int count);
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
+{
+    public enum InsuranceProvider
+    {
+        Zus,
+        Krus,
+        OtherInPoland,
+        OtherAbroad
+    }
+}

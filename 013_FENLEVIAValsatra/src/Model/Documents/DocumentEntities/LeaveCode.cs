@@ -1,0 +1,11 @@
+namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
+{
+    public enum LeaveCode
+    {
+        A,
+        B,
+        C,
+        D,
+        E
+    }
+}

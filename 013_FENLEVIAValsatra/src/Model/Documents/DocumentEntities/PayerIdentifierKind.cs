@@ -1,0 +1,9 @@
+namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
+{
+    public enum PayerIdentifierKind
+    {
+        Nip,
+        Pesel,
+        Passport
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
+{
+    public enum PhysicianRecommendation
+    {
+        ShouldRest,
+        CanWalk
+    }
+}

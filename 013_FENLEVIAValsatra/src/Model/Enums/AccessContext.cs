@@ -1,0 +1,11 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum AccessContext
+    {
+        Issuing,
+        Search,
+        CancelationDetails,
+        IssueDetails,
+        PayerDetails
+    }
+}

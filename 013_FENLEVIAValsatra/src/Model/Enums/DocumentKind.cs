@@ -1,0 +1,10 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum DocumentKind
+    {
+        ZLA,
+        ZLA_Copy,
+        AZLA,
+        UZLA
+    }
+}

@@ -1,0 +1,10 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum PhysicianStatus
+    {
+        Unknown,
+        ApplicationMade,
+        CanIssueZla,
+        IssuingZlaNotPermitted
+    }
+}

@@ -1,0 +1,9 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum RelativityDegree
+    {
+        Child,
+        Family,
+        Other
+    }
+}

@@ -1,0 +1,8 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum SortingDirection
+    {
+        Ascending,
+        Descending
+    }
+}
