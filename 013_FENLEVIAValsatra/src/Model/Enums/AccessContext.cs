@@ -6,6 +6,10 @@ namespace FENLEVIA.Valsatra.Model.Enums
         Search,
         CancelationDetails,
         IssueDetails,
-        PayerDetails
+        PayerDetails,
+        MyMP = Search,
+        Office = Search,
+        User = Search,
+        ReadOnly = Issuing
     }
 }

@@ -5,6 +5,8 @@ namespace FENLEVIA.Valsatra.Model.Enums
         ZLA,
         ZLA_Copy,
         AZLA,
-        UZLA
+        UZLA,
+        Zla = ZLA,
+        Anulowanie = AZLA
     }
 }

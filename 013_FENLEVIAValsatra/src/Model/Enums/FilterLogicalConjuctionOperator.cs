@@ -3,6 +3,7 @@ namespace FENLEVIA.Valsatra.Model.Enums
     public enum FilterLogicalConjuctionOperator
     {
         And,
-        Or
+        Or,
+        AND = And
     }
 }

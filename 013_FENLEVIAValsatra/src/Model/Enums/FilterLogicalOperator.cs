@@ -10,6 +10,13 @@ namespace FENLEVIA.Valsatra.Model.Enums
         LargerThanOrEqualTo,
         Contains,
         StartsWith,
-        IsEmpty
+        IsEmpty,
+        Equal = EqualTo,
+        Equals = EqualTo,
+        GreaterThan = LargerThan,
+        LesserThan = LessThan,
+        IsNull = IsEmpty,
+        IsNotNull = IsNotEmpty,
+        Like = Contains
     }
 }

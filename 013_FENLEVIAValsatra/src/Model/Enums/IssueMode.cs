@@ -3,6 +3,7 @@ namespace FENLEVIA.Valsatra.Model.Enums
     public enum IssueMode
     {
         Live,
-        Alternative
+        Alternative,
+        Inside = Live
     }
 }

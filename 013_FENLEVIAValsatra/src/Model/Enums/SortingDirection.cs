@@ -3,6 +3,7 @@ namespace FENLEVIA.Valsatra.Model.Enums
     public enum SortingDirection
     {
         Ascending,
-        Descending
+        Descending,
+        DESC = Descending
     }
 }

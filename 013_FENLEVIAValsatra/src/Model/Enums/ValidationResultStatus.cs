@@ -4,6 +4,7 @@ namespace FENLEVIA.Valsatra.Model.Enums
     {
         Positive,
         Negative,
-        Warning
+        Warning,
+        Error = Negative
     }
 }

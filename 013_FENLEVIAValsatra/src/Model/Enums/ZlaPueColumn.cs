@@ -21,6 +21,27 @@ namespace FENLEVIA.Valsatra.Model.Enums
         IssueDate,
         SeriesNumberZla,
         HospitalizedFrom,
-        HospitalizedTo
+        HospitalizedTo,
+        Pesel = InsuredId,
+        ImieUbezpieczonego = GivenName,
+        NazwiskoUbezpieczonego = FamilyName,
+        NieobecnoscOdDnia = LeaveFrom,
+        NieobecnoscDoDnia = LeaveTo,
+        LiczbaDniPobytuWSzpitalu = DaysInHospital,
+        KodZwiazku = RelativityCode,
+        DataUrodzeniaKrewnego = CareeBirthday,
+        IdentyfikatorPlatnika = PayerId,
+        RodzajIdentyfikatoraPlatnika = PayerIdType,
+        KodICD10 = Icd10Code,
+        IdentyfikatorLekarza = PhysicianId,
+        ImieLekarza = PhysicianGivenName,
+        NazwiskoLekarza = PhysicianFamilyName,
+        IssuingDate = IssueDate,
+        DataWystawienia = IssueDate,
+        SeriaINumerZwolnienia = SeriesNumberZla,
+        SickCareFrom = HospitalizedFrom,
+        PobytWSzpitaluOd = HospitalizedFrom,
+        SickCareTo = HospitalizedTo,
+        PobytWSzpitaluDo = HospitalizedTo
     }
 }

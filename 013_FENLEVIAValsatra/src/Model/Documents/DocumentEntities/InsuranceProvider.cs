@@ -5,6 +5,8 @@ namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
         Zus,
         Krus,
         OtherInPoland,
-        OtherAbroad
+        OtherAbroad,
+        ZUS = Zus,
+        NFZ = Zus
     }
 }

@@ -4,6 +4,7 @@ namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
     {
         Nip,
         Pesel,
-        Passport
+        Passport,
+        PassportNumber = Passport
     }
 }
