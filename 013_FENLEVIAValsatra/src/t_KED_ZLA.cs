@@ -308,18 +308,24 @@ public enum t_InstUbeZLA {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2015/KED_ZLA_1")]
 public enum t_status_identyfikacji {
+    [System.Xml.Serialization.XmlEnumAttribute("1")]
+    Item1,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2015/KED_ZLA_1")]
 public enum t_status_kontroli {
+    [System.Xml.Serialization.XmlEnumAttribute("1")]
+    Item1,
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.zus.pl/2015/KED_ZLA_1")]
 public enum t_status_weryfikacji {
+    [System.Xml.Serialization.XmlEnumAttribute("1")]
+    Item1,
 }
 
 
