@@ -5,8 +5,6 @@ namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
         Zus,
         Krus,
         OtherInPoland,
-        OtherAbroad,
-        ZUS = Zus,
-        NFZ = Zus
+        OtherAbroad
     }
 }

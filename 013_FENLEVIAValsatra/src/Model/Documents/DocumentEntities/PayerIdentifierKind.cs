@@ -4,7 +4,6 @@ namespace FENLEVIA.Valsatra.Model.Documents.DocumentEntities
     {
         Nip,
         Pesel,
-        Passport,
-        PassportNumber = Passport
+        Passport
     }
 }
