@@ -7,7 +7,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Routing
 	/// </summary>
 	public class Route
 	{
-		public Route(string name, IEnumerable<Step> steps)
+		public Route(string name, params Step[] steps)
 		{
 			Name = name;
 			Steps = steps;

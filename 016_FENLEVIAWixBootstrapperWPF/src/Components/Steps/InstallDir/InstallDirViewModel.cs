@@ -106,7 +106,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.InstallDir
             {
                 var dialog = DialogFactory.CreateConfirmationDialog(
                     message: "Podany katalog nie jest pusty. Podczas instalacji pliki znajdujące się w tym katalogu mogą zostać usunięte lub nadpisane. Czy kontynuować instalację w wybranym katalogu?", 
-                    okCommandAction: () => Router.GoToNextStep());
+                    confirmAction: () => Router.GoToNextStep());
 
                 _dialogService.Show(dialog);
             });

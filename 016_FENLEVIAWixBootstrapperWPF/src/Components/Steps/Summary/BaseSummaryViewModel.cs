@@ -34,7 +34,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Summary
         /// </summary>
         public void RunStep()
         {
-            if (InstallationEngine.CurrentQuitMode == QuitMode.Failure && IsSuccess)
+            if (InstallationEngine.CurrentQuitMode == QuitMode.DoReboot && IsSuccess)
             {
                 IsSuccess = false;
                 CloseMessage = GetFailedCloseMessage(null);

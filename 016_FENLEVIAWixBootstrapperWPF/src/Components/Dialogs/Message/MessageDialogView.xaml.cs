@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Dialogs.Message
+{
+    public partial class MessageDialogView : UserControl
+    {
+        public MessageDialogView()
+        {
+            InitializeComponent();
+        }
+    }
+}

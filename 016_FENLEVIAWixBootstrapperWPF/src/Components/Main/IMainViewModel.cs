@@ -1,0 +1,7 @@
+namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Main
+{
+    public interface IMainViewModel
+    {
+        void Initialize();
+    }
+}

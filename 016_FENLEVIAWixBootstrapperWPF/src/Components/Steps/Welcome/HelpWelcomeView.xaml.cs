@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Welcome
+{
+    public partial class HelpWelcomeView : UserControl
+    {
+        public HelpWelcomeView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Drives
+{
+	public interface IDriveAvailableSpaceProvider
+	{
+		long GetAvailableSpace(string directoryPath);
+	}
+}
