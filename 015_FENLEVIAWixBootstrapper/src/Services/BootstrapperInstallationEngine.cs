@@ -116,6 +116,7 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
             // now.
             if (IsRunning)
             {
+                _isQuitRequested = true;
                 return;
             }
 
@@ -212,29 +213,29 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
                     // A silent run over an older bundle upgrades without asking.
                     if (display == Display.None && _detectedBundle.Version < bundleToInstallVersion)
                     {
-                        return ExecutionRouteMode.FramedUpgrade;
+                        return ExecutionRouteMode.SilentUpgrade;
                     }
 
                     // Detected equal or older version (or a null target version) is treated as an
-                    // upgrade mismatch; only a newer installed bundle blocks.
+                    // upgrade; only a newer installed bundle blocks, as a downgrade.
                     if (!(_detectedBundle.Version > bundleToInstallVersion))
                     {
-                        return ExecutionRouteMode.UpgradeMismmatch;
+                        return ExecutionRouteMode.Upgrade;
                     }
-                    return ExecutionRouteMode.BlockingMismmatch;
+                    return ExecutionRouteMode.Downgrade;
                 }
 
-                // No related bundle but a package is already present, so the user must be asked
-                // for the install directory.
+                // No related bundle but a package is already present: this bundle is already
+                // installed.
                 if (_detectedPackages.Any(x => x.State == PackageState.Present))  
                 {
-                    return ExecutionRouteMode.DeclareInstallDir;
+                    return ExecutionRouteMode.AlreadyInstalled;
                 }
 
                 return ExecutionRouteMode.Install;
             }
 
-            return ExecutionRouteMode.None;
+            return ExecutionRouteMode.Help;
         }
 
         private Version GetBundleToInstallVersion()
@@ -468,13 +469,13 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
             switch (bootstrappErrorType)
             {
                 case ErrorType.Elevate:
-                    return ErrorCause.Internal;
+                    return ErrorCause.ElevatedCredentialsRequired;
                 case ErrorType.WindowsInstaller:
                 case ErrorType.ExePackage:
-                    return ErrorCause.MsiInstaller;
+                    return ErrorCause.Installer;
                 case ErrorType.HttpServerAuthentication:
                 case ErrorType.HttpProxyAuthentication:
-                    return ErrorCause.Download;
+                    return ErrorCause.HttpAuthentication;
                 default:
                     return ErrorCause.Unknown;
             }
@@ -565,8 +566,8 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
             Log($"APPLY ApplyComplete status {args.Status}, result {args.Result}");
 
             // Non-negative status is success and closes normally; a negative HRESULT status is
-            // treated as needing a reboot.
-            SetQuitMode(args.Status >= 0 ? QuitMode.Close : QuitMode.DoReboot);
+            // treated as needing a reboot, unless the user cancelled.
+            SetQuitMode(args.Status >= 0 ? QuitMode.Close : CurrentQuitMode == QuitMode.Cancel ? QuitMode.Cancel : QuitMode.DoReboot);
 
             // Cleared before raising completion so a Quit called from a handler is not deferred.
             IsRunning = false;

@@ -34,7 +34,7 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
                     id: x?.Attribute("PackageId")?.Value,
                     productCode: null,
                     upgradeCode: null,
-                    displayName: null,
+                    name: null,
                     version: null,
                     packageSize: 0,
                     installedSize: 0))
@@ -95,7 +95,7 @@ namespace FENLEVIA.Wix.Bootstrapper.Services
                id: element.Attribute("Package")?.Value,
                productCode: element.Attribute("ProductCode")?.Value,
                upgradeCode: element.Attribute("UpgradeCode")?.Value,
-               displayName: element.Attribute("DisplayName")?.Value,
+               name: element.Attribute("DisplayName")?.Value,
                version: element.Attribute("Version")?.Value,
                packageSize: packageSize,
                installedSize: installedSize);
