@@ -34,13 +34,7 @@ namespace FENLEVIA.Wix.Bootstrapper
 
                 if (_bootstrapperApplication.Command.Display != Display.Embedded)
                 {
-                    var wpfRunner = new WpfServicesBinder(installationEngine, _installerBootstrapperConfigurator);
-
-                    var bootstrapperUi = new BootstrapperWpfRunner(currentDispatcher, wpfRunner);
-                    bootstrapperUi.Run();
-                    // Blocks here pumping the WPF message loop; control only returns once the
-                    // dispatcher is shut down.
-                    Dispatcher.Run();
+                    RunWizard(installationEngine, currentDispatcher);
                 }
                 else
                 {
@@ -54,6 +48,21 @@ namespace FENLEVIA.Wix.Bootstrapper
             {
                 Logger.Log($"ERROR {ex}");
             }
+        }
+
+        /// <summary>
+        /// Kept apart from Execute so the WPF types are loaded only when the wizard runs; the
+        /// embedded display also runs where WPF does not exist.
+        /// </summary>
+        private void RunWizard(BootstrapperInstallationEngine installationEngine, Dispatcher currentDispatcher)
+        {
+            var wpfRunner = new WpfServicesBinder(installationEngine, _installerBootstrapperConfigurator);
+
+            var bootstrapperUi = new BootstrapperWpfRunner(currentDispatcher, wpfRunner);
+            bootstrapperUi.Run();
+            // Blocks here pumping the WPF message loop; control only returns once the
+            // dispatcher is shut down.
+            Dispatcher.Run();
         }
     }
 }
