@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Business;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Identity;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Session;
+using Xunit;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// J1, J2, J3, J5, J13 from the 024 providers and persistors the view models call.
+    /// </summary>
+    public class AccountJobsTests : IClassFixture<StandIns>
+    {
+        private readonly StandIns _standIns;
+
+        public AccountJobsTests(StandIns standIns)
+        {
+            _standIns = standIns;
+        }
+
+        [Fact]
+        public void J1_EmptySystem_CreatesTheUserFromTheCertificateFileAndLogsIn()
+        {
+            using (var client = new ClientKernel(_standIns))
+            {
+                Assert.True(client.Get<IIsSystemEmptyProvider>().Get());
+                var pfxPath = Path.Combine(client.StoragePath, "cert.pfx");
+                File.WriteAllBytes(pfxPath, _standIns.Pfx);
+
+                var certificate = client.Get<ICertificateReader>().Read(pfxPath, StandIns.CertificateKey);
+                client.Get<IUserPersistor>().Save(StandIns.Login, StandIns.Password, StandIns.CertificateKey, File.ReadAllBytes(pfxPath), certificate.SubjectName.Name);
+
+                Assert.False(client.Get<IIsSystemEmptyProvider>().Get());
+                Assert.True(client.Get<ILoginService>().Login(StandIns.Login, StandIns.Password));
+            }
+        }
+
+        [Fact]
+        public void J2_Login_RemembersThePageAndProxyAndRefusesAWrongPassword()
+        {
+            using (var client = new ClientKernel(_standIns))
+            {
+                client.Get<IDefaultLoginPagePersistor>().SaveDefaultLogin(StandIns.Login);
+                client.Get<IZusProxySettingsPersistor>().Save("  ");
+                Assert.Equal(StandIns.Login, client.Get<IDefaultLoginPageProvider>().Get().Login);
+                Assert.Null(client.Get<IZusProxySettingsProvider>().Get().ProxyUrl);
+                Assert.Equal(_standIns.ZusUrl, client.Get<IZusProxySettingsProvider>().Get().ServiceUrl);
+
+                client.Get<IUserPersistor>().Save(StandIns.Login, StandIns.Password, StandIns.CertificateKey, _standIns.Pfx, "CN=Jan Kowalski");
+                Assert.False(client.Get<ILoginService>().Login(StandIns.Login, "wrong"));
+                Assert.Null(client.Get<ISession>().User);
+
+                Assert.True(client.Get<ILoginService>().Login(StandIns.Login, StandIns.Password));
+                Assert.Equal(StandIns.Login, client.Get<ISession>().User.Name);
+            }
+        }
+
+        [Fact]
+        public void J3_Certificate_IsTheSessionUsersAndIsReplacedByANewOne()
+        {
+            using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
+            {
+                Assert.Contains("Jan Kowalski", client.Get<IUserCertificateProvider>().Get().Certificate.Subject);
+
+                var replacement = StandIns.CreatePfx("CN=Jan Kowalski, O=Nowy", "other-pass");
+                client.Get<IUserPersistor>().Save(StandIns.Login, StandIns.Password, "other-pass", replacement, "CN=Jan Kowalski, O=Nowy");
+
+                Assert.Contains("O=Nowy", client.Get<IUserCertificateProvider>().Get().Certificate.Subject);
+            }
+        }
+
+        [Fact]
+        public void J5_Workplace_ComesFromThePhysiciansWorkplacesAndIsSavedWithThePsychiatristFlag()
+        {
+            using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
+            {
+                var workplaces = client.Get<IWorkplacesProvider>().GetWorkplaces();
+                var chosen = workplaces.Workplaces.Single(w => w.Nip == "5260002222");
+                var persistor = client.Get<IUserSettingsPersistor>();
+
+                persistor.SaveWorkplace(chosen);
+                persistor.SaveIsPsychiatrist(true);
+
+                var settings = client.Get<IUserSettingsProvider>().Get();
+                Assert.Equal("5260002222", settings.Workplace.Nip);
+                Assert.True(settings.IsPsychiatrist);
+            }
+        }
+
+        [Fact]
+        public void J13_Settings_ShowThePhysicianOfTheLoggedInCertificate()
+        {
+            using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
+            {
+                var physician = client.Get<IPhysicianDetailsProvider>().Get();
+
+                Assert.Equal("1234567", physician.Id);
+                Assert.Equal("Kowalski", physician.FamilyName);
+            }
+        }
+    }
+}

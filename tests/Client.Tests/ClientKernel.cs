@@ -1,0 +1,126 @@
+using System;
+using System.Configuration;
+using System.IO;
+using FENLEVIA.Zwolnienia.Backend;
+using FENLEVIA.Zwolnienia.Backend.Storage;
+using FENLEVIA.Zwolnienia.Backend.Storage.Model;
+using FENLEVIA.Zwolnienia.Client.Infrastructure;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
+using FENLEVIA.Zwolnienia.Client.Infrastructure.Identity;
+using Ninject;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using VendorServer;
+using ZusService;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// The insurer's and the vendor's stand-ins, hosted once for the test class on the ports of App.config.
+    /// </summary>
+    public sealed class StandIns : IDisposable
+    {
+        public const string Login = "jan.kowalski@example.test";
+        public const string Password = "Haslo-MP-1";
+        public const string CertificateKey = "cert-pass";
+
+        public VendorState Vendor { get; } = new VendorState();
+        public string ZusUrl { get; }
+        public byte[] Pfx { get; } = CreatePfx("CN=Jan Kowalski", CertificateKey);
+
+        private readonly VendorHttpServer _vendor;
+        private readonly SoapHost _zus;
+
+        public StandIns()
+        {
+            Vendor.Users[Login] = Password;
+            int port = new Uri(ConfigurationManager.AppSettings["ValsatraServerUrl"]).Port;
+            _vendor = new VendorHttpServer(Vendor);
+            _vendor.Start(port);
+            var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZusData.xml");
+            _zus = new SoapHost(new ZusServiceState(ZusRegistry.Load(data)), port + 1);
+            _zus.Start();
+            ZusUrl = _zus.Url;
+        }
+
+        public void Dispose()
+        {
+            _zus.Dispose();
+            _vendor.Dispose();
+        }
+
+        /// <summary>
+        /// A self-signed RSA certificate with its key, as a password-protected PFX.
+        /// </summary>
+        public static byte[] CreatePfx(string subject, string password)
+        {
+            var random = new SecureRandom();
+            var keyGenerator = new RsaKeyPairGenerator();
+            keyGenerator.Init(new KeyGenerationParameters(random, 2048));
+            var keys = keyGenerator.GenerateKeyPair();
+            var generator = new X509V3CertificateGenerator();
+            var name = new X509Name(subject);
+            generator.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
+            generator.SetIssuerDN(name);
+            generator.SetSubjectDN(name);
+            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
+            generator.SetPublicKey(keys.Public);
+            var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private, random));
+            var store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("key", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(certificate) });
+            using (var stream = new MemoryStream())
+            {
+                store.Save(stream, password.ToCharArray(), random);
+                return stream.ToArray();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A kernel joined as AppBootstrapper joins it (the client's infrastructure and the back end over a
+    /// temporary storage path whose stored service address is the ZUS stand-in).
+    /// </summary>
+    public sealed class ClientKernel : IDisposable
+    {
+        public string StoragePath { get; } = Path.Combine(Path.GetTempPath(), "client-tests-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        public IKernel Kernel { get; }
+
+        public ClientKernel(StandIns standIns)
+        {
+            new ProxySettingsStorage(StoragePath).Save(new ProxySettings { ServiceUrl = standIns.ZusUrl });
+            Kernel = new StandardKernel(new NinjectSettings { AllowNullInjection = true },
+                new ClientInfrastructureModule(), new BackendModule(StoragePath));
+        }
+
+        public T Get<T>() => Kernel.Get<T>();
+
+        /// <summary>
+        /// Creates the test user with the stand-ins' certificate and logs in.
+        /// </summary>
+        public ClientKernel LoggedIn(StandIns standIns)
+        {
+            Get<IUserPersistor>().Save(StandIns.Login, StandIns.Password, StandIns.CertificateKey, standIns.Pfx, "CN=Jan Kowalski");
+            if (!Get<ILoginService>().Login(StandIns.Login, StandIns.Password))
+            {
+                throw new InvalidOperationException("login refused");
+            }
+            return this;
+        }
+
+        public void Dispose()
+        {
+            Kernel.Dispose();
+            if (Directory.Exists(StoragePath))
+            {
+                Directory.Delete(StoragePath, true);
+            }
+        }
+    }
+}
