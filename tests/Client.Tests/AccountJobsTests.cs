@@ -97,8 +97,8 @@ namespace Client.Tests
             {
                 var physician = client.Get<IPhysicianDetailsProvider>().Get();
 
-                Assert.Equal("1234567", physician.Id);
-                Assert.Equal("Kowalski", physician.FamilyName);
+                Assert.Equal("1234567", physician.Physician.Npwz);
+                Assert.Equal("Kowalski", physician.Physician.FamilyName);
             }
         }
     }
