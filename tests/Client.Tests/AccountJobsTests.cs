@@ -12,7 +12,8 @@ namespace Client.Tests
     /// <summary>
     /// J1, J2, J3, J5, J13 from the 024 providers and persistors the view models call.
     /// </summary>
-    public class AccountJobsTests : IClassFixture<StandIns>
+    [Collection(StandIns.Collection)]
+    public class AccountJobsTests
     {
         private readonly StandIns _standIns;
 

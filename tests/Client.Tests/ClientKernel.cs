@@ -17,15 +17,22 @@ using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using VendorServer;
+using Xunit;
 using ZusService;
 
 namespace Client.Tests
 {
+    [CollectionDefinition(StandIns.Collection)]
+    public class StandInsCollection : ICollectionFixture<StandIns>
+    {
+    }
+
     /// <summary>
-    /// The insurer's and the vendor's stand-ins, hosted once for the test class on the ports of App.config.
+    /// The insurer's and the vendor's stand-ins, hosted once for all the tests on the ports of App.config.
     /// </summary>
     public sealed class StandIns : IDisposable
     {
+        public const string Collection = "stand-ins";
         public const string Login = "jan.kowalski@example.test";
         public const string Password = "Haslo-MP-1";
         public const string CertificateKey = "cert-pass";
