@@ -54,8 +54,8 @@ namespace Client.Tests
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
+                Assert.Equal(2, client.Get<IPatientFinder>().Get(new ZusInsuredPerson(Pesel)).Payers.Length);
                 Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find(Pesel));
-                Assert.NotNull(client.Get<IPatientFinder>().Get(new ZusInsuredPerson(Pesel)));
                 Assert.Contains(client.Get<IIcd10Finder>().Find("J06").Results, c => c.Code == "J06");
                 Assert.Equal(2, client.Get<IZlaDocumentIdsProvider>().Get(2).Distinct().Count());
 
