@@ -42,6 +42,8 @@ namespace FENLEVIA.Zwolnienia.Client
                 .BindAllInterfaces().Configure(binding => binding.InSingletonScope()));
 
             WpfComponentsNinjectBootsrapper.BindFactories(Kernel, ass);
+            // The navigator and the validators every BaseInjectionParameters takes.
+            WpfComponentsNinjectBootsrapper.BindDefaultImplementations(Kernel);
         }
     }
 }

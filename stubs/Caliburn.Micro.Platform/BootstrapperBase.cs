@@ -31,6 +31,7 @@ namespace Caliburn.Micro
             _isInitialized = true;
 
             PlatformProvider.Current = new XamlPlatformProvider();
+            ViewModelBinder.ApplyConventions();
             Application = Application.Current;
             if (Application != null)
             {
