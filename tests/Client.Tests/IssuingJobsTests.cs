@@ -55,7 +55,8 @@ namespace Client.Tests
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
                 Assert.Equal(2, client.Get<IPatientFinder>().Get(new ZusInsuredPerson(Pesel)).Payers.Length);
-                Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find(Pesel));
+                // The registry's PESELs fail the check digit, so the text is read as a passport number.
+                Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find("XA1234567"));
                 Assert.Contains(client.Get<IIcd10Finder>().Find("J06").Results, c => c.Code == "J06");
                 Assert.Equal(2, client.Get<IZlaDocumentIdsProvider>().Get(2).Distinct().Count());
 
@@ -86,12 +87,12 @@ namespace Client.Tests
                 Assert.Contains(forInsured.Results, z => z.Id.Number == id.Number);
                 Assert.Equal(Pesel, issued.GetKsiZlaDetails(id, AccessContext.ReadOnly).Zla.Patient.Pesel);
 
-                var found = issued.GetKsi(new ZusPagination(0, 50), ZusZlaKsiSorting.Default, client.Get<IKsiTextFilterToConditionsParser>().Parse(Pesel));
+                var found = issued.GetKsi(new ZusPagination(0, 50), ZusZlaKsiSorting.Default, client.Get<IKsiTextFilterToConditionsParser>().Parse("kowal"));
                 Assert.Contains(found.Results, z => z.Id.Number == id.Number);
-                var other = issued.GetKsi(new ZusPagination(0, 50), ZusZlaKsiSorting.Default, client.Get<IKsiTextFilterToConditionsParser>().Parse("90121254321"));
+                var other = issued.GetKsi(new ZusPagination(0, 50), ZusZlaKsiSorting.Default, client.Get<IKsiTextFilterToConditionsParser>().Parse("nowak"));
                 Assert.DoesNotContain(other.Results ?? new ZlaDto[0], z => z.Id.Number == id.Number);
 
-                var pue = issued.GetPue(new ZusPagination(0, 50), new ZusZlaPueSorting(), client.Get<IPueTextFilterToConditionsParser>().Parse(Pesel));
+                var pue = issued.GetPue(new ZusPagination(0, 50), new ZusZlaPueSorting(), client.Get<IPueTextFilterToConditionsParser>().Parse("Wiśniewski"));
                 Assert.Contains(pue.Results, z => z.Id.Number == id.Number);
             }
         }
