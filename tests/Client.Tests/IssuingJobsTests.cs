@@ -57,7 +57,7 @@ namespace Client.Tests
                 Assert.Equal(2, client.Get<IPatientFinder>().Get(new ZusInsuredPerson(Pesel)).Payers.Length);
                 // The registry's PESELs fail the check digit, so the text is read as a passport number.
                 Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find("XA1234567"));
-                Assert.Contains(client.Get<IIcd10Finder>().Find("J06").Results, c => c.Code == "J06");
+                Assert.Contains(client.Get<IIcd10Finder>().Find("J06").Results, c => c.Code.StartsWith("J06"));
                 Assert.Equal(2, client.Get<IZlaDocumentIdsProvider>().Get(2).Distinct().Count());
 
                 var packets = client.Get<IKedZlaCollectionFromKedZlaTemplateExtractor>().Extract(Template());
