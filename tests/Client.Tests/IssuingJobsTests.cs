@@ -70,8 +70,11 @@ namespace Client.Tests
                 var sent = client.Get<IZlaIssuer>().Issue(packets);
 
                 Assert.All(sent.SendResult.Entries, e => Assert.True(e.IsValid, e.ErrorDescription));
-                Assert.False(string.IsNullOrEmpty(sent.Packets.Single().Current.Original.DocumentId.Number));
+                var issued = sent.Packets.Single().Current.Original.DocumentId;
+                Assert.False(string.IsNullOrEmpty(issued.Number));
                 Assert.Equal(ChangeType.Created, change.Type);
+                Assert.Equal(issued.Series, change.ZlaSerie);
+                Assert.Equal(issued.Number, change.ZlaNumber);
             }
         }
 
