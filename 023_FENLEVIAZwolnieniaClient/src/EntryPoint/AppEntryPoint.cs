@@ -1,23 +1,27 @@
 using Caliburn.Micro;
+using FENLEVIA.WPF.Components.Interfaces;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
 using FENLEVIA.Zwolnienia.Client.Login;
 using FENLEVIA.Zwolnienia.Client.Screens.CreateUser;
+using System.Threading.Tasks;
 using System.Windows;
 
 namespace FENLEVIA.Zwolnienia.Client.EntryPoint
 {
-    public class AppEntryPoint : IAppEntryPoint
+    public class AppEntryPoint : IAppEntryPoint, INavigationHandler
     {
         private readonly IWindowManager _windowManager;
         private readonly ILoginViewModelFactory _loginFactory;
         private readonly IShellViewModelFactory _shellFactory;
         private readonly IIsSystemEmptyProvider _isSystemEmptyProvider;
         private readonly ICreateUserViewModelFactory _createUserFactory;
+        private readonly INavigator _navigator;
         private Application _app;
 
         public AppEntryPoint(IWindowManager windowManager, ILoginViewModelFactory loginFactory, IShellViewModelFactory shellFactory, 
-            ICreateUserViewModelFactory createUserFactory, IIsSystemEmptyProvider isSystemEmptyProvider)
+            ICreateUserViewModelFactory createUserFactory, IIsSystemEmptyProvider isSystemEmptyProvider, INavigator navigator)
         {
+            _navigator = navigator;
             _createUserFactory = createUserFactory;
             _windowManager = windowManager;
             _loginFactory = loginFactory;
@@ -57,6 +61,8 @@ namespace FENLEVIA.Zwolnienia.Client.EntryPoint
 
         private void Login()
         {
+            // Until the shell's host exists, the dialogs the login page asks for are shown here.
+            _navigator.AddHandler(this);
             var vm = _loginFactory.Create(OnLoggedSuccessfully);            
             _windowManager.ShowWindow(vm);
         }
@@ -68,6 +74,7 @@ namespace FENLEVIA.Zwolnienia.Client.EntryPoint
         private void OnLoggedSuccessfully(LoginViewModel sender)
         {
             _app.ShutdownMode = ShutdownMode.OnExplicitShutdown;
+            _navigator.RemoveHandler(this);
 
             sender.TryCloseAsync();
 
@@ -75,6 +82,22 @@ namespace FENLEVIA.Zwolnienia.Client.EntryPoint
             // application.
             _app.ShutdownMode = ShutdownMode.OnLastWindowClose;
             ShowShell();
+        }
+
+        public Task<bool> ModalRequested(IPage page)
+        {
+            _windowManager.ShowDialog(page);
+            return Task.FromResult(true);
+        }
+
+        public Task<bool> NavigationRequested(IPage page)
+        {
+            return Task.FromResult(true);
+        }
+
+        public Task Navigated(IPage page)
+        {
+            return Task.FromResult(true);
         }
 
         private void ShowShell()
