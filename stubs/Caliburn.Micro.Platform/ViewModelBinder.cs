@@ -1,6 +1,7 @@
 // Stands in for Caliburn.Micro's ViewModelBinder action convention (platform part): a button named after
-// a parameterless method of its DataContext calls that method when clicked.
+// a method of its DataContext calls that method when clicked; parameters get their default values.
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 
@@ -28,8 +29,11 @@ namespace Caliburn.Micro
                 return;
             }
             var target = button.DataContext;
-            var method = target?.GetType().GetMethod(button.Name, Type.EmptyTypes);
-            method?.Invoke(target, null);
+            var method = target?.GetType().GetMethods().Where(m => m.Name == button.Name)
+                .OrderBy(m => m.GetParameters().Length).FirstOrDefault();
+            method?.Invoke(target, method.GetParameters()
+                .Select(p => p.HasDefaultValue ? p.DefaultValue : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null)
+                .ToArray());
         }
     }
 }
