@@ -1,5 +1,6 @@
 namespace EHR.Identity.Client
 {
+    using System.Configuration;
     using System.IO;
 
     public class EmbededResourceIdentityCredentialsProvider : IIdentityCredentialsProvider
@@ -23,7 +24,8 @@ namespace EHR.Identity.Client
             // is ignored.
             var splitted = fileContent.Split(';');
 
-            return new IdentityClientCredentials(splitted[0], splitted[1], splitted[2], splitted[3]);
+            // The IdentityServerUrl setting, where given, points the token requests elsewhere.
+            return new IdentityClientCredentials(ConfigurationManager.AppSettings["IdentityServerUrl"] ?? splitted[0], splitted[1], splitted[2], splitted[3]);
         }
     }
 }

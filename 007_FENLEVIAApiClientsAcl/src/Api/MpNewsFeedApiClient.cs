@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Linq;
 using FENLEVIA.ApiClients.Acl.Internals;
 using FENLEVIA.ApiClients.Acl.Model;
@@ -41,7 +42,7 @@ namespace FENLEVIA.ApiClients.Acl.Api
       };
     }
 
-    private readonly string _newsEndpointPrefix = "https://www.medical-portal.example/feed/getMobileFeed/";
+    private readonly string _newsEndpointPrefix = ConfigurationManager.AppSettings["MpNewsFeedUrl"] ?? "https://www.medical-portal.example/feed/getMobileFeed/";
     private readonly string _newsEndpointSuffix = "/pl";
     private readonly string _newsUrlPrefix      = "http://www.medical-portal.example/artykuly/?aid=";
   }
