@@ -1,0 +1,213 @@
+// Stand-in for the vendor's servers, over HTTP on 127.0.0.1: the identity server's token endpoint
+// (connect/token, password and refresh grants, as IdentityModel's TokenClient calls it from
+// 001 IdentityTokenRequestor), the vendor's server endpoints of 025 ValsatraServerClient, and the
+// publisher's mobile news feed read by 007 MpNewsFeedApiClient. Every answer comes from the request
+// and VendorState.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Web;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace VendorServer
+{
+    public class VendorHttpServer : IDisposable
+    {
+        private readonly VendorState _state;
+        private readonly HttpListener _listener = new HttpListener();
+        private Thread _thread;
+
+        public VendorHttpServer(VendorState state)
+        {
+            _state = state;
+        }
+
+        /// <summary>The base address, "http://127.0.0.1:port/".</summary>
+        public string BaseUrl { get; private set; }
+
+        public void Start(int port)
+        {
+            BaseUrl = "http://127.0.0.1:" + port + "/";
+            _listener.Prefixes.Add(BaseUrl);
+            _listener.Start();
+            _thread = new Thread(Listen) { IsBackground = true };
+            _thread.Start();
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+
+        private void Listen()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = _listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                try
+                {
+                    Handle(context.Request, context.Response);
+                }
+                catch (Exception e)
+                {
+                    Write(context.Response, 500, e.Message);
+                }
+            }
+        }
+
+        private void Handle(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            string body;
+            using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            string[] path = request.Url.AbsolutePath.Trim('/').Split('/');
+
+            if (path[0] == "connect" && path.Length == 2 && path[1] == "token" && request.HttpMethod == "POST")
+            {
+                HandleToken(HttpUtility.ParseQueryString(body), response);
+                return;
+            }
+            if (path[0] == "feed" && path.Length == 4 && path[1] == "getMobileFeed" && request.HttpMethod == "GET")
+            {
+                lock (_state.Lock)
+                {
+                    if (!_state.Feeds.ContainsKey(path[2]))
+                        Write(response, 404, "No feed " + path[2]);
+                    else
+                        WriteJson(response, _state.Feeds[path[2]].ToArray());
+                }
+                return;
+            }
+            if (path.Length != 1)
+            {
+                Write(response, 404, "Not found");
+                return;
+            }
+
+            if (path[0] == "GetLatestValsatraVersion")
+            {
+                WriteJson(response, _state.LatestVersion());
+                return;
+            }
+            if (path[0] == "GetValsatraInstaller")
+            {
+                string file = request.QueryString["portable"] == "true" ? _state.PortableInstallerPath : _state.InstallerPath;
+                if (file == null || !File.Exists(file))
+                {
+                    Write(response, 404, "No installer");
+                    return;
+                }
+                byte[] bytes = File.ReadAllBytes(file);
+                response.ContentType = "application/octet-stream";
+                response.ContentLength64 = bytes.Length;
+                response.OutputStream.Write(bytes, 0, bytes.Length);
+                response.Close();
+                return;
+            }
+
+            string authorization = request.Headers["Authorization"];
+            string login = authorization != null && authorization.StartsWith("Bearer ")
+                ? _state.Authenticate(authorization.Substring("Bearer ".Length).Trim())
+                : null;
+            if (login == null)
+            {
+                Write(response, 401, "Unauthorized");
+                return;
+            }
+
+            lock (_state.Lock)
+            {
+                switch (path[0])
+                {
+                    case "Ping":
+                        WriteJson(response, login);
+                        return;
+                    case "UserRegistered":
+                        if (!_state.Registrations.ContainsKey(login))
+                            _state.Registrations[login] = new System.Collections.Generic.List<DateTime>();
+                        _state.Registrations[login].Add(DateTime.Now);
+                        WriteJson(response, login);
+                        return;
+                    case "ValsatraIssued":
+                        var count = JObject.Parse(body).Value<int>("Count");
+                        _state.Issues.Add(new IssueReport { IssuerId = login, IssueDateTime = DateTime.Now, Count = count });
+                        WriteJson(response, _state.Issues.Where(i => i.IssuerId == login).Sum(i => i.Count).ToString());
+                        return;
+                    case "GetValsatraIssues":
+                        var filter = JObject.Parse(body);
+                        var from = filter.Value<DateTime?>("FromDate");
+                        var to = filter.Value<DateTime?>("ToDate");
+                        WritePage(response, filter, _state.Issues
+                            .Where(i => (from == null || i.IssueDateTime >= from) && (to == null || i.IssueDateTime <= to))
+                            .OrderByDescending(i => i.IssueDateTime).ToArray());
+                        return;
+                    case "GetUsers":
+                        WritePage(response, JObject.Parse(body), _state.Registrations.OrderBy(r => r.Key)
+                            .Select(r => new { Id = r.Key, Registrations = r.Value.Select(d => new { RegistrationDate = d }).ToArray() }).ToArray());
+                        return;
+                    case "GetReport":
+                        WriteJson(response, new { UsersCount = _state.Registrations.Count, ValsatraCount = _state.Issues.Count, ValsatraSum = _state.Issues.Sum(i => (long)i.Count) });
+                        return;
+                }
+            }
+            Write(response, 404, "Not found");
+        }
+
+        private void HandleToken(System.Collections.Specialized.NameValueCollection form, HttpListenerResponse response)
+        {
+            object token;
+            switch (form["grant_type"])
+            {
+                case "password":
+                    token = _state.IssueToken(form["username"], form["password"], form["scope"]);
+                    break;
+                case "refresh_token":
+                    token = _state.RefreshToken(form["refresh_token"]);
+                    break;
+                default:
+                    WriteJson(response, new { error = "unsupported_grant_type" }, 400);
+                    return;
+            }
+            if (token == null)
+                WriteJson(response, new { error = "invalid_grant" }, 400);
+            else
+                WriteJson(response, token);
+        }
+
+        /// <summary>Pages are counted from 1; a page size below 1 gives everything on one page.</summary>
+        private void WritePage<T>(HttpListenerResponse response, JObject request, T[] all)
+        {
+            int pageNo = Math.Max(1, request.Value<int>("PageNo"));
+            int pageSize = request.Value<int>("PageSize");
+            var results = pageSize < 1 ? all : all.Skip((pageNo - 1) * pageSize).Take(pageSize).ToArray();
+            WriteJson(response, new { Results = results, PageNo = pageNo, AllItemsCount = (long)all.Length });
+        }
+
+        private static void WriteJson(HttpListenerResponse response, object value, int status = 200)
+        {
+            response.ContentType = "application/json";
+            Write(response, status, JsonConvert.SerializeObject(value));
+        }
+
+        private static void Write(HttpListenerResponse response, int status, string text)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            response.StatusCode = status;
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+            response.Close();
+        }
+    }
+}
