@@ -9,7 +9,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -76,7 +75,7 @@ namespace VendorServer
 
             if (path[0] == "connect" && path.Length == 2 && path[1] == "token" && request.HttpMethod == "POST")
             {
-                HandleToken(HttpUtility.ParseQueryString(body), response);
+                HandleToken(ParseForm(body), response);
                 return;
             }
             if (path[0] == "feed" && path.Length == 4 && path[1] == "getMobileFeed" && request.HttpMethod == "GET")
@@ -184,6 +183,21 @@ namespace VendorServer
                 WriteJson(response, new { error = "invalid_grant" }, 400);
             else
                 WriteJson(response, token);
+        }
+
+        /// <summary>
+        /// Parses a form-encoded body (System.Web's parser is not used: under Mono it replaces the
+        /// application's configuration with the web one).
+        /// </summary>
+        private static System.Collections.Specialized.NameValueCollection ParseForm(string body)
+        {
+            var form = new System.Collections.Specialized.NameValueCollection();
+            foreach (string pair in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = pair.Split(new[] { '=' }, 2);
+                form[Uri.UnescapeDataString(parts[0].Replace('+', ' '))] = parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : string.Empty;
+            }
+            return form;
         }
 
         /// <summary>Pages are counted from 1; a page size below 1 gives everything on one page.</summary>

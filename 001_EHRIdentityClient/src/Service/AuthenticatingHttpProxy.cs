@@ -415,8 +415,8 @@ namespace EHR.Identity.Client.Service
         }
 
         /// <summary>
-        /// Only stream content is read as text; other content types return their type name via
-        /// ToString.
+        /// Stream content, and any other content (Mono's handler gives its own content type), is
+        /// read as text.
         /// </summary>
         private string GetResultText(HttpResponseMessage result)
         {
@@ -425,7 +425,7 @@ namespace EHR.Identity.Client.Service
                 return ((StreamContent)result.Content).ReadAsStringAsync().Result;
             }
 
-            return result.Content.ToString();
+            return result.Content.ReadAsStringAsync().Result;
         }
 
         private async Task<string> GetResultTextAsync(HttpResponseMessage result)
@@ -435,7 +435,7 @@ namespace EHR.Identity.Client.Service
                 return await ((StreamContent)result.Content).ReadAsStringAsync();
             }
 
-            return result.Content.ToString();
+            return await result.Content.ReadAsStringAsync();
         }
 
         private async Task<bool> SaveFileAsync(HttpResponseMessage result, string filePath)
