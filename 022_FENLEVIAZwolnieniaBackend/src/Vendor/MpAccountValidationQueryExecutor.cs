@@ -1,3 +1,4 @@
+using System;
 using EHR.Identity.Client.Exceptions;
 using FENLEVIA.Zwolnienia.API.Exceptions;
 using FENLEVIA.Zwolnienia.API.Queries;
@@ -29,6 +30,11 @@ namespace FENLEVIA.Zwolnienia.Backend.Vendor
             }
             catch (EhrOnlineCommunicationException)
             {
+                return false;
+            }
+            catch (AggregateException e) when (e.InnerException is EhrTokenNotIssuedException)
+            {
+                // The identity server refused to refresh the account's token.
                 return false;
             }
         }
