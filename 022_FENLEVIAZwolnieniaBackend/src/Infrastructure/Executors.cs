@@ -4,11 +4,12 @@ using FENLEVIA.Zwolnienia.API;
 using FENLEVIA.Zwolnienia.Backend.InnerServices;
 using FENLEVIA.Zwolnienia.Backend.Interface;
 using FENLEVIA.Zwolnienia.Server.Api.Clients;
-using Valsatra = FENLEVIA.Valsatra.Session;
-using Infrastructure =FENLEVIA.Valsatra.Infrastructure;
 
 namespace FENLEVIA.Zwolnienia.Backend.Infrastructure
 {
+    using Valsatra = FENLEVIA.Valsatra.Session;
+    using Infrastructure =FENLEVIA.Valsatra.Infrastructure;
+
     /// <summary>
     /// Base class for command handlers. The command is captured at construction and checked for
     /// null only when Handle runs.

@@ -25,7 +25,7 @@ namespace FENLEVIA.Zwolnienia.Backend.InnerServices
             // so that a record exists on the next start.
             ProxySettings settings = _settingsStorage.Get() ?? CreateDefaultSettings();
 
-            ServiceUrl = _defaultUrl;
+            ServiceUrl = settings.ServiceUrl;
 
             ProxyUrl = settings.ProxyUrl;
         }

@@ -1,0 +1,9 @@
+namespace FENLEVIA.Zwolnienia.API
+{
+    /// <summary>
+    /// Marks a command sent through ICommandGateway.
+    /// </summary>
+    public interface ICqrsCommand
+    {
+    }
+}
