@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using EHR.Identity.Client;
 using FENLEVIA.Valsatra.Infrastructure;
 using FENLEVIA.Valsatra.Session;
 using FENLEVIA.Zwolnienia.API.Cqrs;
@@ -56,6 +57,9 @@ namespace FENLEVIA.Zwolnienia.Backend
             Bind<IZusProxyConfiguration, IZusProxySettingsPersistor>().To<ZusProxyConfiguration>().InSingletonScope();
             Bind<IZlaSessionStorage>().To<InMemoryZlaSessionStorage>().InSingletonScope();
             Bind<IZlaSession>().To<ZlaSession>().InSingletonScope();
+
+            Bind<IIdentityCredentialsProvider>().To<EmbededResourceIdentityCredentialsProvider>();
+            Bind<IIdentityTokenRequestor>().To<IdentityTokenRequestor>();
 
             // The vendor's session lives beside the handlers; it is bound when the assembly has one.
             Type mpSession = GetConcreteTypes().FirstOrDefault(t => typeof(IMpSession).IsAssignableFrom(t));
