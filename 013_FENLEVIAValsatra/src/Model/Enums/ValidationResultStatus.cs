@@ -1,0 +1,10 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum ValidationResultStatus
+    {
+        Positive,
+        Negative,
+        Warning,
+        Error = Negative
+    }
+}
