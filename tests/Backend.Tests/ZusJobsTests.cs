@@ -88,7 +88,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void IssuedZlaIsListedPreviewedAndCancelled()
+        public void IssuedZlaIsListedReadAndCancelled()
         {
             ZusWorkplaceDto workplace = LogInAtSecondWorkplace();
             var person = new ZusInsuredPerson(Pesel);
@@ -132,7 +132,10 @@ namespace Backend.Tests
             Assert.Equal(1, Get<ZlasForInsuredQuery, ZlaPaginatedResultDto<ZlaDto>>(new ZlasForInsuredQuery(person, new ZusPagination(0, 10), AccessContext.Issuing)).TotalCount);
             Assert.Equal("I10", Get<PueZlaDetailsQuery, KedZla>(new PueZlaDetailsQuery(id, AccessContext.IssueDetails)).Leave.Icd10Code.Icd10Code);
             Assert.NotNull(Get<KsiZlaDetailsQuery, ProcessedZlaDto>(new KsiZlaDetailsQuery(id, AccessContext.IssueDetails)));
-            Assert.NotEmpty(Get<UppQuery, string>(new UppQuery(id, DocumentKind.ZLA)));
+            string upp = Get<UppQuery, string>(new UppQuery(id, DocumentKind.ZLA));
+            XmlPreviewPackageDto uppPreview = Get<UppXmlPreviewPackageQuery, XmlPreviewPackageDto>(new UppXmlPreviewPackageQuery(upp));
+            Assert.Equal(upp, uppPreview.Document);
+            Assert.Contains("<html", uppPreview.Transformed, StringComparison.OrdinalIgnoreCase);
             Assert.NotNull(Get<ConnectedZlasQuery, ZusConnectedZlaDto[]>(new ConnectedZlasQuery(id)));
 
             ZusCancellationReasonDto reason = Get<ZlaCancellationReasonsQuery, ZusCancellationReasonDto[]>(new ZlaCancellationReasonsQuery()).First();
