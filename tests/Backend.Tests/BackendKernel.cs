@@ -11,6 +11,11 @@ using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
+using Xunit;
+
+// Ninject loads its extensions through a temporary AppDomain per kernel, which Mono does not
+// create safely from parallel tests.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Backend.Tests
 {

@@ -73,6 +73,19 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void FirstStartStoresTheDefaultServiceAddressWithoutAProxy()
+        {
+            using (var backend = new BackendKernel())
+            {
+                ZusProxySettingsDto settings = backend.Queries.Get<ZusProxySettingsQuery, ZusProxySettingsDto>(new ZusProxySettingsQuery());
+
+                Assert.StartsWith("https://", settings.ServiceUrl);
+                Assert.Null(settings.ProxyUrl);
+                Assert.Equal(settings.ServiceUrl, new ProxySettingsStorage(backend.StoragePath).Get().ServiceUrl);
+            }
+        }
+
+        [Fact]
         public void StoredServiceAddressIsUsedAndTheProxyUpdateIsKept()
         {
             string path = BackendKernel.NewStoragePath();
