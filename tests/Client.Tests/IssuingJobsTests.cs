@@ -26,12 +26,12 @@ namespace Client.Tests
             _standIns = standIns;
         }
 
-        private static KedZlaTemplate Template()
+        internal static KedZlaTemplate Template(string icd10 = "J06")
         {
             var address = new KedAddress("00950", "Warszawa", "Polna", "3", null);
             return new KedZlaTemplate(
                 new KedPatient(Pesel, null, "Piotr", "Wiśniewski", InsuranceProvider.Zus, new DateTime(1985, 5, 5), address),
-                new KedZlaData(new ZusDatePeriod(DateTime.Today, DateTime.Today.AddDays(5)), null, false, PhysicianRecommendation.CanWalk, null, "J06", null),
+                new KedZlaData(new ZusDatePeriod(DateTime.Today, DateTime.Today.AddDays(5)), null, false, PhysicianRecommendation.CanWalk, null, icd10, null),
                 new[] { new ZusPayerDto("Budex Sp. z o.o.", "1130004444") },
                 new KedPhysician("1234567", "Jan", "Kowalski"),
                 new KedMedicalSubject("Przychodnia Lipowa", "5260001111", new KedAddress("00001", "Warszawa", "Lipowa", "7", null)),
