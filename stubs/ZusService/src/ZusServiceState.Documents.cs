@@ -62,7 +62,7 @@ namespace ZusService
                 var copyId = p.V("Kopia", "idDokumentu");
                 if (new[] { originalId, copyId }.Any(id => id != null && !_documentIds.Contains(id)) || originalId == null && copyId == null)
                     throw new ZusFault(NotAllowed, "Nieznany identyfikator dokumentu");
-                return new XElement("KolekcjaPaczekDokumentowZla", p.Elements(), new XElement("SeriaNumer", Reserve(session, false, originalId, copyId)));
+                return new XElement("KolekcjaPaczekDokumentowZla", p.Child("Oryginal"), p.Child("Kopia"), new XElement("SeriaNumer", Reserve(session, false, originalId, copyId)));
             }).ToList();
             return new[] { new XElement("out", packets, Result(), new XElement("idSesji", session.Id)) };
         }
