@@ -12,7 +12,9 @@ using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using FENLEVIA.Valsatra.Model.Enums;
+using FENLEVIA.Valsatra.GeneratedProxies._2019_09_20;
 using FENLEVIA.Valsatra.Session;
+using FENLEVIA.Valsatra.Signature;
 using Signature.Tests;
 using Xunit;
 
@@ -91,6 +93,14 @@ namespace ZusService.Tests
 
             var stranger = new ZlaSession(this, new InMemoryZlaSessionStorage());
             Assert.Throws<ValsaTraCommunicationException>(() => stranger.AssureSession(Certificate("CN=Nobody Known")));
+
+            using (var proxy = new ZusProxyProvider(this).Create())
+            {
+                var signed = new SoapSignatureProvider(Certificate("CN=Jan Kowalski")).Sign(proxy.pobierzOswiadczenie());
+                var sessionId = proxy.zalogujPodpisem(signed.Replace("uwierzytelniam", "uwierzytelniasz"), MetodaUwierzytelnienia.certyfikat, null, out var result);
+                Assert.Null(sessionId);
+                Assert.Equal(ZusServiceState.LoginRefused, result.Kod);
+            }
         }
     }
 }

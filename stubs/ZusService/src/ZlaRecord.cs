@@ -39,6 +39,11 @@ namespace ZusService
         public DateTime IssueDate { get; } = DateTime.Today;
 
         /// <summary>
+        /// The sending it came with: a backward-dated ZLA and the current one are sent together.
+        /// </summary>
+        public long Batch { get; set; }
+
+        /// <summary>
         /// The receipts by document kind (ZLA, KOPIA_ZLA, AZLA).
         /// </summary>
         public Dictionary<string, string> Upps { get; } = new Dictionary<string, string>();

@@ -224,6 +224,7 @@ namespace ZusService
             if (errors.Any())
                 return new object[] { Result(), ValidationResult(errors) };
 
+            _lastBatch++;
             var results = documents.Select(document => new XElement("RezultatWysylki",
                 new XElement("NrRef", (string)document.Attribute("NrRef")),
                 new XElement("Wynik", "POZYTYWNY"),
@@ -242,7 +243,7 @@ namespace ZusService
                     seriesNumber = zla.V("I", "p1", "p1") + zla.V("I", "p1", "p2");
                     record = _records.FirstOrDefault(z => z.Series + z.Number == seriesNumber);
                     if (record == null)
-                        _records.Add(record = new ZlaRecord());
+                        _records.Add(record = new ZlaRecord { Batch = _lastBatch });
                     kind = zla.V("I", "p2") == "KOPIA" ? "KOPIA_ZLA" : "ZLA";
                     if (kind == "ZLA") record.Original = zla; else record.Copy = zla;
                     break;
@@ -340,13 +341,13 @@ namespace ZusService
         }
 
         /// <summary>
-        /// The ZLAs that refer to this one, and the one it refers to (a backward-dated ZLA and the
-        /// current one issued with it).
+        /// The ZLAs sent together with this one (a backward-dated ZLA and the current one), those that
+        /// refer to it and the one it refers to.
         /// </summary>
         private IEnumerable<object> ConnectedZlas(XElement request, Session session)
         {
             var zla = Find(request.Child("Zla")) ?? throw new ZusFault(NotFound, "Nie znaleziono zaświadczenia");
-            var connected = _records.Where(z => z != zla && (z.ReferencedSeriesNumber == zla.Series + zla.Number || zla.ReferencedSeriesNumber == z.Series + z.Number))
+            var connected = _records.Where(z => z != zla && (z.Batch == zla.Batch || z.ReferencedSeriesNumber == zla.Series + zla.Number || zla.ReferencedSeriesNumber == z.Series + z.Number))
                 .Select(z => z.Fields()).Select(f => new XElement("PowiazaneZla",
                     E("Seria", f["SeriaZla"]), E("Numer", f["NumerZla"]), E("StatusPrzetwarzania", f["StatusZla"]), E("DataWystawienia", f["DataWystawieniaZla"]),
                     E("IdentyfikatorPlatnika", f["IdentyfikatorPlatnika"]), E("TypIdentyfikatoraPlatnika", f["TypIdentyfikatoraPlatnika"]))).ToList();

@@ -57,6 +57,7 @@ namespace ZusService
         private readonly Dictionary<string, Func<XElement, Session, IEnumerable<object>>> _operations;
         private long _lastDocumentId = 1000;
         private long _lastNumber = 10000000;
+        private long _lastBatch;
 
         public ZusServiceState(ZusRegistry registry)
         {
