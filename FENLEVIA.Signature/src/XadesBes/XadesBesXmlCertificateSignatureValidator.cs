@@ -23,6 +23,18 @@ namespace FENLEVIA.Signature.XadesBes
             if (signature == null)
                 return false;
 
+            try
+            {
+                return Verify(document, signature, verifyCertificate);
+            }
+            catch (CryptographicException)
+            {
+                return false;
+            }
+        }
+
+        private static bool Verify(XmlDocument document, XmlElement signature, bool verifyCertificate)
+        {
             var signedXml = new XadesSignedXml(document);
             signedXml.LoadXml(signature);
 
@@ -44,14 +56,7 @@ namespace FENLEVIA.Signature.XadesBes
             if (certDigest == null || certDigest.InnerText.Trim() != XadesBesXmlCertificateSignatureCreator.CertificateDigest(certificate))
                 return false;
 
-            try
-            {
-                return signedXml.CheckSignature(certificate, !verifyCertificate);
-            }
-            catch (CryptographicException)
-            {
-                return false;
-            }
+            return signedXml.CheckSignature(certificate, !verifyCertificate);
         }
     }
 }

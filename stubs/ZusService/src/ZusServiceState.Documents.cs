@@ -36,7 +36,7 @@ namespace ZusService
         }
 
         private static int Count(string value, int max)
-            => int.TryParse(value, out var count) && count > 0 && count <= max ? count : throw new ZusFault(NotAllowed, "Liczba musi być z przedziału 1-" + max);
+            => int.TryParse(value, out var count) && count >= 0 && count <= max ? count : throw new ZusFault(NotAllowed, "Liczba musi być z przedziału 0-" + max);
 
         private IEnumerable<object> BookSeriesNumbers(XElement request, Session session)
         {

@@ -119,7 +119,8 @@ namespace ZusService
                 var inner = name == "pobierzSeriaNumerZla" ? request.Child("in") : request;
                 try
                 {
-                    return operation(request, FindSession(inner.V("IdSesji") ?? inner.V("idSesji"))).ToList();
+                    // Built here, so that the answer is read from the state under the lock.
+                    return new XElement("Response", operation(request, FindSession(inner.V("IdSesji") ?? inner.V("idSesji")))).Elements().ToList();
                 }
                 catch (ZusFault fault)
                 {
