@@ -2,10 +2,8 @@ using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
-using FENLEVIA.WPF.Common.Messages;
 using FENLEVIA.WPF.Components.Base;
 using FENLEVIA.WPF.Validation.API;
-using FENLEVIA.Zwolnienia.Client.Commands.CheckZla;
 using FENLEVIA.Zwolnienia.Client.Components.Payers;
 using FENLEVIA.Zwolnienia.Client.Components.ZlaValidation;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
@@ -13,7 +11,6 @@ using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
 using FENLEVIA.Zwolnienia.Client.Screens.IssuedZlaSummary;
 using FENLEVIA.Zwolnienia.Client.Screens.PatientZlas;
 using FENLEVIA.Zwolnienia.Client.Zla.AdditionalData;
-using FENLEVIA.Zwolnienia.Client.Zla.Deprecated;
 using FENLEVIA.Zwolnienia.Client.Zla.Leave;
 using FENLEVIA.Zwolnienia.Client.Zla.Patient;
 using FENLEVIA.Zwolnienia.Client.Zla.Physician;
@@ -126,7 +123,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
             this.Validation = validationFactory.Create(Get, OnBuisnessValidationStateChanged);
             // A payer is required only for patients insured in ZUS. The same rule is repeated in
             // OnInsuranceProviderChanged, so both places must change together.
-            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.ZUS);
+            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.Zus);
             // The backing field is written directly so that no validation run starts during
             // construction. Only the date part of the stored creation date is kept.
             this._IssueDate = zla?.AdditionalInfo?.CreationDate?.Date;
@@ -135,14 +132,15 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
         #region Callbacks
         private void OnInsuranceProviderChanged()
         {
-            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.ZUS);
+            this.Payers.RequirePayer = (this.Patient?.InsuredIn == InsuranceProvider.Zus);
         }
         private void OnBuisnessValidationStateChanged(bool isLocallyValid)
         {
             this.CanBeIssued = isLocallyValid;
-            // Leave asks for a backward-issue reason only when a validated packet carries a
-            // backward certificate.
-            this.Leave.NeedsBackwardReason = Validation.NeedsBackwardReason;
+            // Leave asks for a backward-issue reason when a validated packet carries a backward
+            // certificate or when the leave start date needs one.
+            this.Leave.NeedsBackwardReason = Validation.NeedsBackwardReason
+                || (this.Leave.LeavePeriod?.From?.Date is DateTime leaveFrom && _e.Execute(() => _willNeedReasonProvider.Determine(leaveFrom)));
         }
         #endregion
 
