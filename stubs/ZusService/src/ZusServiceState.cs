@@ -57,6 +57,7 @@ namespace ZusService
         private readonly Dictionary<string, Func<XElement, Session, IEnumerable<object>>> _operations;
         private long _lastDocumentId = 1000;
         private long _lastNumber = 10000000;
+        private long _lastBatch;
 
         public ZusServiceState(ZusRegistry registry)
         {
@@ -118,7 +119,8 @@ namespace ZusService
                 var inner = name == "pobierzSeriaNumerZla" ? request.Child("in") : request;
                 try
                 {
-                    return operation(request, FindSession(inner.V("IdSesji") ?? inner.V("idSesji"))).ToList();
+                    // Built here, so that the answer is read from the state under the lock.
+                    return new XElement("Response", operation(request, FindSession(inner.V("IdSesji") ?? inner.V("idSesji")))).Elements().ToList();
                 }
                 catch (ZusFault fault)
                 {
