@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace FENLEVIA.Zwolnienia.Client.Components.DatePeriod
+{
+    public partial class DatePeriodView : UserControl
+    {
+        public DatePeriodView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace FENLEVIA.Zwolnienia.Client.Components.IssuedZlas
+{
+    public partial class IssuedZlasView : UserControl
+    {
+        public IssuedZlasView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace FENLEVIA.Zwolnienia.Client.Screens.CreateUser
+{
+    public partial class CreateUserView : UserControl
+    {
+        public CreateUserView()
+        {
+            InitializeComponent();
+        }
+    }
+}
