@@ -1,0 +1,9 @@
+namespace FENLEVIA.Valsatra.Model.Enums
+{
+    public enum FilterLogicalConjuctionOperator
+    {
+        And,
+        Or,
+        AND = And
+    }
+}
