@@ -28,7 +28,7 @@ namespace Backend.Tests
     {
         private const string Login = "jan";
         private const string Password = "mp-pass";
-        private const string Pesel = "85050512345";
+        private const string Pesel = "85050512347";
 
         private readonly SoapHost _zus;
         private readonly BackendKernel _backend;

@@ -18,7 +18,7 @@ namespace Client.Tests
     [Collection(StandIns.Collection)]
     public class IssuingJobsTests
     {
-        private const string Pesel = "85050512345";
+        private const string Pesel = "85050512347";
         private readonly StandIns _standIns;
 
         public IssuingJobsTests(StandIns standIns)

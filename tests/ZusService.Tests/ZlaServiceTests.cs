@@ -50,8 +50,8 @@ namespace ZusService.Tests
             => new X509Certificate2(TestCertificate.CreatePfx(subject, "secret"), "secret", X509KeyStorageFlags.Exportable);
 
         private static KedZla Zla(KedPhysician physician) => new KedZla(null, new KedZlaIdentifier(null, null),
-            new KedPatient("85050512345", null, "Piotr", "Wiśniewski", InsuranceProvider.Zus, new DateTime(1985, 5, 5), new KedAddress("00950", "Warszawa", "Polna", "3", null)),
-            new KedZlaData(new ZusDatePeriod(DateTime.Today, DateTime.Today.AddDays(4)), null, false, PhysicianRecommendation.ShouldRest, new LeaveCode[0], "J06.9", null),
+            new KedPatient("85050512347", null, "Piotr", "Wiśniewski", InsuranceProvider.Zus, new DateTime(1985, 5, 5), new KedAddress("00950", "Warszawa", "Polna", "3", null)),
+            new KedZlaData(new ZusDatePeriod(DateTime.Today, DateTime.Today.AddDays(4)), null, false, PhysicianRecommendation.ShouldRest, new LeaveCode[0], "J06", null),
             new KedPayer(PayerIdentifierKind.Nip, "1130004444"), physician,
             new KedMedicalSubject("Przychodnia Lipowa", "5260001111", new KedAddress("00001", "Warszawa", "Lipowa", "7", null)),
             new KedAdditionalInformation(DateTime.Today, DateTime.Today));
@@ -73,7 +73,7 @@ namespace ZusService.Tests
             Assert.Equal(id.Series + id.Number, listed.Id.Serie + listed.Id.Number);
             Assert.Equal("WYSTAWIONE", listed.Status);
             var details = provider.GetPUECurrentZlaDetails(new ZlaIdDto(id.Series, id.Number), AccessContext.IssueDetails);
-            Assert.Equal("J06.9", details.Leave.Icd10Code.Icd10Code);
+            Assert.Equal("J06", details.Leave.Icd10Code.Icd10Code);
             Assert.Equal("Wiśniewski", details.Patient.FamilyName);
 
             var cancelled = new ZlaCanceller().CancelValsatra(_session, physician, "Warszawa",
