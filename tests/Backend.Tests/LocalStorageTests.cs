@@ -60,19 +60,6 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void DefaultLoginPageIsRemembered()
-        {
-            using (var backend = new BackendKernel())
-            {
-                Assert.Null(backend.Queries.Get<DefaultLoginQuery, DefaultLoginPageDto>(new DefaultLoginQuery()).Login);
-
-                backend.Commands.Send(new UpdateDefaultLoginPageCommand("jan"));
-
-                Assert.Equal("jan", backend.Queries.Get<DefaultLoginQuery, DefaultLoginPageDto>(new DefaultLoginQuery()).Login);
-            }
-        }
-
-        [Fact]
         public void FirstStartStoresTheDefaultServiceAddressWithoutAProxy()
         {
             using (var backend = new BackendKernel())

@@ -55,9 +55,9 @@ namespace Client.Tests
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
                 Assert.Equal(2, client.Get<IPatientFinder>().Get(new ZusInsuredPerson(Pesel)).Payers.Length);
-                // The registry's PESELs fail the check digit, so the text is read as a passport number.
-                Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find("XA1234567"));
+                Assert.NotEmpty(client.Get<ITextIssuingZlaSuggestionsFinder>().Find(Pesel));
                 Assert.Contains(client.Get<IIcd10Finder>().Find("J06").Results, c => c.Code.StartsWith("J06"));
+                Assert.NotNull(client.Get<ICodesForIcd10Provider>().Get("J06", DateTime.Today, new ZusInsuredPerson(Pesel)));
                 Assert.Equal(2, client.Get<IZlaDocumentIdsProvider>().Get(2).Distinct().Count());
 
                 var packets = client.Get<IKedZlaCollectionFromKedZlaTemplateExtractor>().Extract(Template());
