@@ -9,6 +9,7 @@ using FENLEVIA.Zwolnienia.API.Queries;
 using FENLEVIA.Zwolnienia.Backend.Storage;
 using FENLEVIA.Zwolnienia.Backend.Storage.Model;
 using Ninject;
+using Signature.Tests;
 using Xunit;
 
 namespace Backend.Tests
@@ -22,7 +23,7 @@ namespace Backend.Tests
             {
                 Assert.True(backend.Queries.Get<IsSystemEmptyQuery, bool>(new IsSystemEmptyQuery()));
 
-                byte[] pfx = BackendKernel.CreatePfx("CN=Jan Lekarz", "cert-pass");
+                byte[] pfx = TestCertificate.CreatePfx("CN=Jan Lekarz", "cert-pass");
                 backend.Commands.Send(new CreateUserCommand("jan", "mp-pass", "cert-pass", pfx, "CN=Jan Lekarz"));
 
                 Assert.False(backend.Queries.Get<IsSystemEmptyQuery, bool>(new IsSystemEmptyQuery()));

@@ -6,6 +6,7 @@ using FENLEVIA.Zwolnienia.API.Commands;
 using FENLEVIA.Zwolnienia.API.Exceptions;
 using FENLEVIA.Zwolnienia.Backend.Storage;
 using FENLEVIA.Zwolnienia.Backend.Storage.Model;
+using Signature.Tests;
 using Xunit;
 using ZusService;
 
@@ -37,7 +38,7 @@ namespace Backend.Tests
             new ProxySettingsStorage(path).Save(new ProxySettings { ServiceUrl = _zus.Url });
             _backend = new BackendKernel(path);
             _backend.Commands.Send(new CreateUserCommand(Login, Password, "cert-pass",
-                BackendKernel.CreatePfx("CN=Jan Kowalski", "cert-pass"), "CN=Jan Kowalski"));
+                TestCertificate.CreatePfx("CN=Jan Kowalski", "cert-pass"), "CN=Jan Kowalski"));
         }
 
         public void Dispose()

@@ -5,6 +5,7 @@ using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Identity;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Session;
+using Signature.Tests;
 using Xunit;
 
 namespace Client.Tests
@@ -66,7 +67,7 @@ namespace Client.Tests
             {
                 Assert.Contains("Jan Kowalski", client.Get<IUserCertificateProvider>().Get().Certificate.Subject);
 
-                var replacement = StandIns.CreatePfx("CN=Jan Kowalski, O=Nowy", "other-pass");
+                var replacement = TestCertificate.CreatePfx("CN=Jan Kowalski, O=Nowy", "other-pass");
                 client.Get<IUserPersistor>().Save(StandIns.Login, StandIns.Password, "other-pass", replacement, "CN=Jan Kowalski, O=Nowy");
 
                 Assert.Contains("O=Nowy", client.Get<IUserCertificateProvider>().Get().Certificate.Subject);

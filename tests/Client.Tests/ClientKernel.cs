@@ -8,15 +8,8 @@ using FENLEVIA.Zwolnienia.Client.Infrastructure;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Identity;
 using Ninject;
-using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Operators;
-using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Pkcs;
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle.X509;
 using VendorServer;
+using Signature.Tests;
 using Xunit;
 using ZusService;
 
@@ -39,7 +32,7 @@ namespace Client.Tests
 
         public VendorState Vendor { get; } = new VendorState();
         public string ZusUrl { get; }
-        public byte[] Pfx { get; } = CreatePfx("CN=Jan Kowalski", CertificateKey);
+        public byte[] Pfx { get; } = TestCertificate.CreatePfx("CN=Jan Kowalski", CertificateKey);
 
         private readonly VendorHttpServer _vendor;
         private readonly SoapHost _zus;
@@ -60,33 +53,6 @@ namespace Client.Tests
         {
             _zus.Dispose();
             _vendor.Dispose();
-        }
-
-        /// <summary>
-        /// A self-signed RSA certificate with its key, as a password-protected PFX.
-        /// </summary>
-        public static byte[] CreatePfx(string subject, string password)
-        {
-            var random = new SecureRandom();
-            var keyGenerator = new RsaKeyPairGenerator();
-            keyGenerator.Init(new KeyGenerationParameters(random, 2048));
-            var keys = keyGenerator.GenerateKeyPair();
-            var generator = new X509V3CertificateGenerator();
-            var name = new X509Name(subject);
-            generator.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
-            generator.SetIssuerDN(name);
-            generator.SetSubjectDN(name);
-            generator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-            generator.SetNotAfter(DateTime.UtcNow.AddYears(1));
-            generator.SetPublicKey(keys.Public);
-            var certificate = generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private, random));
-            var store = new Pkcs12StoreBuilder().Build();
-            store.SetKeyEntry("key", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(certificate) });
-            using (var stream = new MemoryStream())
-            {
-                store.Save(stream, password.ToCharArray(), random);
-                return stream.ToArray();
-            }
         }
     }
 
