@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using FENLEVIA.Zwolnienia.API.Commands;
 using FENLEVIA.Zwolnienia.API.Exceptions;
 using FENLEVIA.Zwolnienia.Backend.Storage;
@@ -51,12 +52,15 @@ namespace Backend.Tests
             => _backend.Queries.Get<TQuery, TResult>(query);
 
         [Fact]
-        public void LoginNeedsAKnownUserAndItsPassword()
+        public void LoginNeedsAKnownUserItsPasswordAndItsCertificatesPassword()
         {
             Assert.Throws<UserNotFoundException>(() => _backend.Commands.Send(new LoginCommand("anna", Password)));
             var wrong = new LoginCommand(Login, "wrong");
             _backend.Commands.Send(wrong);
             Assert.False(wrong.Success);
+            _backend.Commands.Send(new CreateUserCommand("ewa", Password, "not-the-cert-pass",
+                TestCertificate.CreatePfx("CN=Jan Kowalski", "cert-pass"), "CN=Jan Kowalski"));
+            Assert.ThrowsAny<CryptographicException>(() => _backend.Commands.Send(new LoginCommand("ewa", Password)));
             var right = new LoginCommand(Login, Password);
             _backend.Commands.Send(right);
             Assert.True(right.Success);
