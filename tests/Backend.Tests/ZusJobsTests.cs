@@ -5,6 +5,8 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using FENLEVIA.Zwolnienia.API.Commands;
 using FENLEVIA.Zwolnienia.API.Exceptions;
+using FENLEVIA.Zwolnienia.API.Presentation;
+using FENLEVIA.Zwolnienia.API.Queries;
 using FENLEVIA.Zwolnienia.Backend.Storage;
 using FENLEVIA.Zwolnienia.Backend.Storage.Model;
 using Signature.Tests;
@@ -14,8 +16,9 @@ using ZusService;
 namespace Backend.Tests
 {
     /// <summary>
-    /// The login rules of the back end, through a kernel from BackendModule whose stored proxy
-    /// settings point at the ZusService stand-in hosted here on a free local port.
+    /// The login rules of the back end and a rule read from the logged-in user's settings, through
+    /// a kernel from BackendModule whose stored proxy settings point at the ZusService stand-in
+    /// hosted here on a free local port.
     /// </summary>
     public class ZusJobsTests : IDisposable
     {
@@ -64,6 +67,17 @@ namespace Backend.Tests
             var right = new LoginCommand(Login, Password);
             _backend.Commands.Send(right);
             Assert.True(right.Success);
+        }
+
+        [Fact]
+        public void APsychiatristsLeaveFromEarlierDaysNeedsNoReason()
+        {
+            var from = new WillNeedReasonBasedOnDateQuery(DateTime.Today.AddDays(-10));
+            _backend.Commands.Send(new LoginCommand(Login, Password));
+            Assert.True(Get<WillNeedReasonBasedOnDateQuery, bool>(from));
+
+            _backend.Commands.Send(new SaveSettingsCommand(Login, new UserSettingsDto { IsPsychiatrist = true }));
+            Assert.False(Get<WillNeedReasonBasedOnDateQuery, bool>(from));
         }
     }
 }
