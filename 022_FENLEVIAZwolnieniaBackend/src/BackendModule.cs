@@ -8,6 +8,7 @@ using FENLEVIA.Zwolnienia.Backend.Infrastructure;
 using FENLEVIA.Zwolnienia.Backend.InnerServices;
 using FENLEVIA.Zwolnienia.Backend.Interface;
 using FENLEVIA.Zwolnienia.Backend.Storage;
+using FENLEVIA.Zwolnienia.Backend.Vendor;
 using Ninject.Modules;
 
 namespace FENLEVIA.Zwolnienia.Backend
@@ -60,13 +61,7 @@ namespace FENLEVIA.Zwolnienia.Backend
 
             Bind<IIdentityCredentialsProvider>().To<EmbededResourceIdentityCredentialsProvider>();
             Bind<IIdentityTokenRequestor>().To<IdentityTokenRequestor>();
-
-            // The vendor's session lives beside the handlers; it is bound when the assembly has one.
-            Type mpSession = GetConcreteTypes().FirstOrDefault(t => typeof(IMpSession).IsAssignableFrom(t));
-            if (mpSession != null)
-            {
-                Bind<IMpSession>().To(mpSession).InSingletonScope();
-            }
+            Bind<IMpSession>().To<MpSession>().InSingletonScope();
         }
 
         /// <summary>
