@@ -26,11 +26,11 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Commands
         protected void Cancel(params KedAZlaTemplate[] templates)
         {
             ZlaSessionData session = _zlaSession.AssureSession();
-            var settings = _settingsStorage.Get(session?.Login);
-            var physician = session?.Physician?.Physician;
+            var settings = _settingsStorage.Get(session.Login);
+            var physician = session.Physician.Physician;
 
             new ZlaCanceller().CancelValsatra(_zlaSession,
-                new KedPhysician(physician?.Npwz, physician?.GivenName, physician?.FamilyName, settings?.IsPsychiatrist ?? false),
+                new KedPhysician(physician.Npwz, physician.GivenName, physician.FamilyName, settings?.IsPsychiatrist ?? false),
                 settings?.Workplace?.City, templates);
         }
     }

@@ -18,7 +18,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Queries
         /// </summary>
         protected override ZusConnectedZlaDto[] OnExecuting(ConnectedZlasQuery query)
         {
-            return new HintsApi(_zlaSession).GetConnectedZla(query.Id?.Number, query.Id?.Serie);
+            return new HintsApi(_zlaSession).GetConnectedZla(query.Id.Number, query.Id.Serie);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Queries
 
         protected override ZlaPaginatedResultDto<ZlaDto> OnExecuting(KsiZlasQuery query)
         {
-            var settings = _settingsStorage.Get(AssureSession()?.Login);
+            var settings = _settingsStorage.Get(AssureSession().Login);
 
             return new ZlaProviderApi(_zlaSession).GetKSIProcessedZlaForPhysician(
                 query.Pagination, query.Sorting, query.Filtering, query.Context, settings?.Workplace?.Nip);

@@ -24,7 +24,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Queries
         protected override WorkplacesDto OnExecuting(PhysicianWorkplacesQuery query)
         {
             var workplaces = new HintsApi(_zlaSession).GetWorkplaces();
-            var settings = _settingsStorage.Get(AssureSession()?.Login);
+            var settings = _settingsStorage.Get(AssureSession().Login);
 
             return new WorkplacesDto(settings?.Workplace.ToDto(), workplaces);
         }

@@ -20,16 +20,16 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Queries
 
         protected override KedZlaPair[] OnExecuting(ZlaPairsToIssueFromZlasCollectionQuery query)
         {
-            if (query.Collection?.NeedsReason == true && string.IsNullOrWhiteSpace(query.BackwardReason))
+            if (query.Collection.NeedsReason && string.IsNullOrWhiteSpace(query.BackwardReason))
             {
                 throw new EmptyBackwardReasonException();
             }
 
             if (!string.IsNullOrWhiteSpace(query.BackwardReason))
             {
-                foreach (KedZla zla in query.Collection?.Zlas?.Where(z => z.IsBackward) ?? Enumerable.Empty<KedZla>())
+                foreach (KedZla zla in query.Collection.Zlas.Where(z => z.IsBackward))
                 {
-                    zla.AdditionalInfo?.AppendPastLeaveReason(query.BackwardReason);
+                    zla.AdditionalInfo.AppendPastLeaveReason(query.BackwardReason);
                 }
             }
 
