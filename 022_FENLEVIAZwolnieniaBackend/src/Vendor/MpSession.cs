@@ -19,7 +19,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Vendor
         /// <summary>
         /// App.config setting with the vendor's server base URL.
         /// </summary>
-        public const string ServerUrlSetting = "ValsatraServerUrl";
+        private const string _serverUrlSetting = "ValsatraServerUrl";
 
         private readonly IIdentityTokenRequestor _tokenRequestor;
         private readonly object _lock = new object();
@@ -49,7 +49,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Vendor
 
         public ValsatraServerClient CreateClient()
         {
-            return new ValsatraServerClient(ConfigurationManager.AppSettings[ServerUrlSetting], this);
+            return new ValsatraServerClient(ConfigurationManager.AppSettings[_serverUrlSetting], this);
         }
 
         public void Authenticate(HttpClient client)
