@@ -1,6 +1,5 @@
 // Stand-in for the vendor's side (identity server, vendor's server, news feed): console host.
-// Usage: VendorServer.exe <port> [--data file.json] [--user login:password]... [--version x.x.x.x]...
-//        [--installer file] [--portable-installer file] [--token-lifetime seconds]
+// Usage: VendorServer.exe <port> [--data file.json] [--user login:password]... [--version x.x.x.x]... [--token-lifetime seconds]
 // The data file holds {"Users":{"login":"password"},"Versions":["1.0.0.0"],"Feeds":{"news":[{...}]}}.
 using System;
 using System.IO;
@@ -15,7 +14,7 @@ namespace VendorServer
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("Usage: VendorServer.exe <port> [--data file.json] [--user login:password]... [--version x.x.x.x]... [--installer file] [--portable-installer file] [--token-lifetime seconds]");
+                Console.Error.WriteLine("Usage: VendorServer.exe <port> [--data file.json] [--user login:password]... [--version x.x.x.x]... [--token-lifetime seconds]");
                 return 1;
             }
 
@@ -34,12 +33,6 @@ namespace VendorServer
                         break;
                     case "--version":
                         state.Versions.Add(new Version(value).ToString());
-                        break;
-                    case "--installer":
-                        state.InstallerPath = value;
-                        break;
-                    case "--portable-installer":
-                        state.PortableInstallerPath = value;
                         break;
                     case "--token-lifetime":
                         state.TokenLifetimeSeconds = int.Parse(value);

@@ -1,6 +1,6 @@
 // Stand-in for the vendor's servers, over HTTP on 127.0.0.1: the identity server's token endpoint
 // (connect/token, password and refresh grants, as IdentityModel's TokenClient calls it from
-// 001 IdentityTokenRequestor), the vendor's server endpoints of 025 ValsatraServerClient, and the
+// 001 IdentityTokenRequestor), the endpoints of 025 ValsatraServerClient that the back end calls, and the
 // publisher's mobile news feed read by 007 MpNewsFeedApiClient. Every answer comes from the request
 // and VendorState.
 using System;
@@ -100,21 +100,6 @@ namespace VendorServer
                 WriteJson(response, _state.LatestVersion());
                 return;
             }
-            if (path[0] == "GetValsatraInstaller")
-            {
-                string file = request.QueryString["portable"] == "true" ? _state.PortableInstallerPath : _state.InstallerPath;
-                if (file == null || !File.Exists(file))
-                {
-                    Write(response, 404, "No installer");
-                    return;
-                }
-                byte[] bytes = File.ReadAllBytes(file);
-                response.ContentType = "application/octet-stream";
-                response.ContentLength64 = bytes.Length;
-                response.OutputStream.Write(bytes, 0, bytes.Length);
-                response.Close();
-                return;
-            }
 
             string authorization = request.Headers["Authorization"];
             string login = authorization != null && authorization.StartsWith("Bearer ")
@@ -143,21 +128,6 @@ namespace VendorServer
                         var count = JObject.Parse(body).Value<int>("Count");
                         _state.Issues.Add(new IssueReport { IssuerId = login, IssueDateTime = DateTime.Now, Count = count });
                         WriteJson(response, _state.Issues.Where(i => i.IssuerId == login).Sum(i => i.Count).ToString());
-                        return;
-                    case "GetValsatraIssues":
-                        var filter = JObject.Parse(body);
-                        var from = filter.Value<DateTime?>("FromDate");
-                        var to = filter.Value<DateTime?>("ToDate");
-                        WritePage(response, filter, _state.Issues
-                            .Where(i => (from == null || i.IssueDateTime >= from) && (to == null || i.IssueDateTime <= to))
-                            .OrderByDescending(i => i.IssueDateTime).ToArray());
-                        return;
-                    case "GetUsers":
-                        WritePage(response, JObject.Parse(body), _state.Registrations.OrderBy(r => r.Key)
-                            .Select(r => new { Id = r.Key, Registrations = r.Value.Select(d => new { RegistrationDate = d }).ToArray() }).ToArray());
-                        return;
-                    case "GetReport":
-                        WriteJson(response, new { UsersCount = _state.Registrations.Count, ValsatraCount = _state.Issues.Count, ValsatraSum = _state.Issues.Sum(i => (long)i.Count) });
                         return;
                 }
             }
@@ -198,15 +168,6 @@ namespace VendorServer
                 form[Uri.UnescapeDataString(parts[0].Replace('+', ' '))] = parts.Length > 1 ? Uri.UnescapeDataString(parts[1].Replace('+', ' ')) : string.Empty;
             }
             return form;
-        }
-
-        /// <summary>Pages are counted from 1; a page size below 1 gives everything on one page.</summary>
-        private void WritePage<T>(HttpListenerResponse response, JObject request, T[] all)
-        {
-            int pageNo = Math.Max(1, request.Value<int>("PageNo"));
-            int pageSize = request.Value<int>("PageSize");
-            var results = pageSize < 1 ? all : all.Skip((pageNo - 1) * pageSize).Take(pageSize).ToArray();
-            WriteJson(response, new { Results = results, PageNo = pageNo, AllItemsCount = (long)all.Length });
         }
 
         private static void WriteJson(HttpListenerResponse response, object value, int status = 200)

@@ -1,5 +1,5 @@
 // Stand-in for the vendor's side: the state of the identity server (users, issued tokens), of the
-// vendor's server behind ValsatraServerClient (registrations, issue reports, versions, installers)
+// vendor's server behind ValsatraServerClient (registrations, issue reports, versions)
 // and of the publisher's news feed read by MpNewsFeedApiClient. Held in memory only.
 using System;
 using System.Collections.Generic;
@@ -46,10 +46,6 @@ namespace VendorServer
 
         /// <summary>Feed name -> its articles, in the order the feed returns them.</summary>
         public Dictionary<string, List<FeedArticle>> Feeds { get; set; } = new Dictionary<string, List<FeedArticle>>();
-
-        public string InstallerPath { get; set; }
-
-        public string PortableInstallerPath { get; set; }
 
         public int TokenLifetimeSeconds { get; set; } = 3600;
 
