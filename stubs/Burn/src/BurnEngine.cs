@@ -354,33 +354,6 @@ namespace Burn
             Variables[wzVariable] = Marshal.PtrToStringUni(wzValue);
         }
 
-        public int GetVariableNumeric(string wzVariable, out long pllValue)
-        {
-            string value;
-            pllValue = 0;
-            if (!Variables.TryGetValue(wzVariable, out value)) return E_NOTFOUND;
-            return long.TryParse(value, out pllValue) ? S_OK : E_NOTFOUND;
-        }
-
-        public void SetVariableNumeric(string wzVariable, long llValue)
-        {
-            Variables[wzVariable] = llValue.ToString();
-        }
-
-        public int GetVariableVersion(string wzVariable, out long pqwValue)
-        {
-            string value;
-            pqwValue = 0;
-            if (!Variables.TryGetValue(wzVariable, out value)) return E_NOTFOUND;
-            pqwValue = VersionToLong(value);
-            return S_OK;
-        }
-
-        public void SetVariableVersion(string wzVariable, long qwValue)
-        {
-            Variables[wzVariable] = $"{(qwValue >> 48) & 0xFFFF}.{(qwValue >> 32) & 0xFFFF}.{(qwValue >> 16) & 0xFFFF}.{qwValue & 0xFFFF}";
-        }
-
         #endregion
 
         public void Log(LogLevel level, string wzMessage)
@@ -388,13 +361,13 @@ namespace Burn
             _log($"[{level}] {wzMessage}");
         }
 
-        public void GetPackageCount(out int pcPackages)
-        {
-            pcPackages = _bundle.Packages.Count;
-        }
-
         #region Not called by the bootstrapper application
 
+        public int GetVariableNumeric(string wzVariable, out long pllValue) => throw new NotSupportedException();
+        public void SetVariableNumeric(string wzVariable, long llValue) => throw new NotSupportedException();
+        public int GetVariableVersion(string wzVariable, out long pqwValue) => throw new NotSupportedException();
+        public void SetVariableVersion(string wzVariable, long qwValue) => throw new NotSupportedException();
+        public void GetPackageCount(out int pcPackages) => throw new NotSupportedException();
         public int FormatString(string wzIn, StringBuilder wzOut, ref int pcchOut) => throw new NotSupportedException();
         public int EscapeString(string wzIn, StringBuilder wzOut, ref int pcchOut) => throw new NotSupportedException();
         public void EvaluateCondition(string wzCondition, out bool pf) => throw new NotSupportedException();
