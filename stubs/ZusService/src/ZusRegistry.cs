@@ -1,5 +1,5 @@
 // Stand-in for the insurer's e-ZLA SOAP service: the registry data (physicians, insured persons with
-// their families and payers, payers, ICD-10 codes, dictionaries) read from its data file.
+// their families and payers, payers, ICD-10 codes, cancellation reasons) read from its data file.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,9 +20,7 @@ namespace ZusService
         public static ZusRegistry Load(string path) => new ZusRegistry(XElement.Load(path));
 
         public IEnumerable<XElement> Icd10Codes => _root.Elements("KodChoroby");
-        public IEnumerable<XElement> RelativityCodes => _root.Elements("KodPokrewienstwa");
         public IEnumerable<XElement> CancellationReasons => _root.Elements("PrzyczynaAnulowania");
-        public IEnumerable<XElement> InvalidationReasons => _root.Elements("PrzyczynaUniewaznienia");
 
         /// <summary>
         /// The physician the certificate names: its common name is the physician's given and family
@@ -47,7 +45,5 @@ namespace ZusService
                 || (pesel != null && (string)p.Attribute("Pesel") == pesel)
                 || (passport != null && (string)p.Attribute("SeriaNumerPaszportu") == passport));
 
-        public XElement FindIcd10(string code)
-            => Icd10Codes.FirstOrDefault(c => string.Equals((string)c.Attribute("StatystycznyKodChoroby"), code, StringComparison.OrdinalIgnoreCase));
     }
 }

@@ -17,32 +17,15 @@ namespace ZusService
     {
         #region Series, numbers and ids
 
-        private string Reserve(Session session, bool paperForm, string originalId = null, string copyId = null)
+        private string Reserve(Session session, string originalId = null, string copyId = null)
         {
             var seriesNumber = "ZA" + ++_lastNumber;
-            _reservations[seriesNumber] = new Reservation { Npwz = session.Npwz, PaperForm = paperForm, OriginalId = originalId, CopyId = copyId };
+            _reservations[seriesNumber] = new Reservation { Npwz = session.Npwz, OriginalId = originalId, CopyId = copyId };
             return seriesNumber;
-        }
-
-        /// <summary>
-        /// A series and number reserved by this physician that no sent document uses yet.
-        /// </summary>
-        private Reservation BlankForm(XElement id, Session session)
-        {
-            var seriesNumber = id.V("Seria") + id.V("Numer");
-            return _reservations.TryGetValue(seriesNumber, out var reservation) && reservation.Npwz == session.Npwz
-                && !reservation.Invalidated && !_records.Any(z => z.Series + z.Number == seriesNumber)
-                ? reservation : null;
         }
 
         private static int Count(string value, int max)
             => int.TryParse(value, out var count) && count >= 0 && count <= max ? count : throw new ZusFault(NotAllowed, "Liczba musi być z przedziału 0-" + max);
-
-        private IEnumerable<object> BookSeriesNumbers(XElement request, Session session)
-        {
-            var numbers = Enumerable.Range(0, Count(request.V("Liczba"), 100)).Select(_ => Reserve(session, true)).ToList();
-            return new object[] { Result(), numbers.Select(n => new XElement("SeriaNumerZla", new XElement("Seria", n.Substring(0, 2)), new XElement("Numer", n.Substring(2)))) };
-        }
 
         private IEnumerable<object> DocumentIds(XElement request, Session session)
         {
@@ -62,7 +45,7 @@ namespace ZusService
                 var copyId = p.V("Kopia", "idDokumentu");
                 if (new[] { originalId, copyId }.Any(id => id != null && !_documentIds.Contains(id)) || originalId == null && copyId == null)
                     throw new ZusFault(NotAllowed, "Nieznany identyfikator dokumentu");
-                return new XElement("KolekcjaPaczekDokumentowZla", p.Child("Oryginal"), p.Child("Kopia"), new XElement("SeriaNumer", Reserve(session, false, originalId, copyId)));
+                return new XElement("KolekcjaPaczekDokumentowZla", p.Child("Oryginal"), p.Child("Kopia"), new XElement("SeriaNumer", Reserve(session, originalId, copyId)));
             }).ToList();
             return new[] { new XElement("out", packets, Result(), new XElement("idSesji", session.Id)) };
         }
@@ -80,7 +63,7 @@ namespace ZusService
             {
                 foreach (var pair in pairs)
                 {
-                    var seriesNumber = Reserve(session, false);
+                    var seriesNumber = Reserve(session);
                     foreach (var document in new[] { pair.Child("Oryginal"), pair.Child("Kopia") }.Where(d => d != null))
                     {
                         var zla = Zla(document, out var kedu);
@@ -109,7 +92,7 @@ namespace ZusService
             => document.Child("KEDU").Child("KEDU").ReplaceNodes(new XCData(content));
 
         /// <summary>
-        /// The ZLA, AZLA or UZLA element of a sent document, null when the content is no KEDU.
+        /// The ZLA or AZLA element of a sent document, null when the content is no KEDU.
         /// </summary>
         private static XElement Zla(XElement document, out XDocument kedu)
         {
@@ -122,7 +105,7 @@ namespace ZusService
                 kedu = null;
                 return null;
             }
-            return kedu.Root.Elements().FirstOrDefault(e => e.Name.LocalName == "ZUSZLA" || e.Name.LocalName == "ZUSAZLA" || e.Name.LocalName == "ZUSUZLA");
+            return kedu.Root.Elements().FirstOrDefault(e => e.Name.LocalName == "ZUSZLA" || e.Name.LocalName == "ZUSAZLA");
         }
 
         private static XElement Error(XElement document, string code, string description, string site)
@@ -157,8 +140,7 @@ namespace ZusService
         /// <summary>
         /// Checks each document: its signature by the logged-in physician, an id this service handed
         /// out, and for a ZLA its reserved, unused series and number and required data; for an AZLA an
-        /// issued, not yet cancelled ZLA of the same physician and a known reason; for an UZLA blank
-        /// forms of the physician.
+        /// issued, not yet cancelled ZLA of the same physician and a known reason.
         /// </summary>
         private List<XElement> Validate(IEnumerable<XElement> documents, Session session)
         {
@@ -184,21 +166,17 @@ namespace ZusService
                         var seriesNumber = zla.V("I", "p1", "p1") + zla.V("I", "p1", "p2");
                         var isCopy = zla.V("I", "p2") == "KOPIA";
                         var boundId = _reservations.TryGetValue(seriesNumber, out var reservation) ? (isCopy ? reservation.CopyId : reservation.OriginalId) : null;
-                        if (reservation == null || reservation.Npwz != session.Npwz || reservation.Invalidated
+                        if (reservation == null || reservation.Npwz != session.Npwz
                             || (boundId != null && boundId != (string)zla.Attribute("id_dokumentu")))
                             errors.Add(Error(document, "SERIA_NUMER", "Seria i numer nie zostały zarezerwowane dla tego dokumentu", "I/p1"));
                         else if (_records.Any(z => z.Series + z.Number == seriesNumber && (isCopy ? z.Copy : z.Original) != null))
                             errors.Add(Error(document, "SERIA_NUMER", "Seria i numer zostały już wykorzystane", "I/p1"));
                         break;
-                    case "ZUSAZLA":
+                    default:
                         if (!CanCancel(Find(zla.Child("II").Child("p1"), "p1", "p2"), session))
                             errors.Add(Error(document, "ANULOWANIE", "Zaświadczenia nie można anulować", "II/p1"));
                         if (!_registry.CancellationReasons.Any(r => (string)r.Attribute("Kod") == zla.V("II", "p2", "p1")))
                             errors.Add(Error(document, "PRZYCZYNA", "Nieznana przyczyna anulowania", "II/p2"));
-                        break;
-                    default:
-                        if (!zla.Children("II").Any() || zla.Children("II").Any(f => BlankForm(new XElement("Id", new XElement("Seria", f.V("p1")), new XElement("Numer", f.V("p2"))), session) == null))
-                            errors.Add(Error(document, "UNIEWAZNIENIE", "Druku nie można unieważnić", "II"));
                         break;
                 }
             }
@@ -212,8 +190,8 @@ namespace ZusService
         }
 
         /// <summary>
-        /// Stores a batch that passes validation as a whole: ZLAs are issued, AZLAs cancel their ZLA,
-        /// UZLAs invalidate blank forms; each document gets its receipt (UPP).
+        /// Stores a batch that passes validation as a whole: ZLAs are issued, AZLAs cancel their ZLA;
+        /// each document gets its receipt (UPP).
         /// </summary>
         private IEnumerable<object> SendDocuments(XElement request, Session session)
         {
@@ -235,31 +213,23 @@ namespace ZusService
         private string Store(XElement document)
         {
             var zla = Zla(document, out _);
-            string kind, seriesNumber;
-            ZlaRecord record = null;
-            switch (zla.Name.LocalName)
+            string kind;
+            ZlaRecord record;
+            if (zla.Name.LocalName == "ZUSZLA")
             {
-                case "ZUSZLA":
-                    seriesNumber = zla.V("I", "p1", "p1") + zla.V("I", "p1", "p2");
-                    record = _records.FirstOrDefault(z => z.Series + z.Number == seriesNumber);
-                    if (record == null)
-                        _records.Add(record = new ZlaRecord { Batch = _lastBatch });
-                    kind = zla.V("I", "p2") == "KOPIA" ? "KOPIA_ZLA" : "ZLA";
-                    if (kind == "ZLA") record.Original = zla; else record.Copy = zla;
-                    break;
-                case "ZUSAZLA":
-                    record = Find(zla.Child("II").Child("p1"), "p1", "p2");
-                    record.Status = ZlaRecord.Cancelled;
-                    record.CancellationReason = zla.V("II", "p2", "p1");
-                    kind = "AZLA";
-                    seriesNumber = record.Series + record.Number;
-                    break;
-                default:
-                    foreach (var form in zla.Children("II"))
-                        _reservations[form.V("p1") + form.V("p2")].Invalidated = true;
-                    kind = "UZLA";
-                    seriesNumber = string.Join(",", zla.Children("II").Select(f => f.V("p1") + f.V("p2")));
-                    break;
+                var seriesNumber = zla.V("I", "p1", "p1") + zla.V("I", "p1", "p2");
+                record = _records.FirstOrDefault(z => z.Series + z.Number == seriesNumber);
+                if (record == null)
+                    _records.Add(record = new ZlaRecord { Batch = _lastBatch });
+                kind = zla.V("I", "p2") == "KOPIA" ? "KOPIA_ZLA" : "ZLA";
+                if (kind == "ZLA") record.Original = zla; else record.Copy = zla;
+            }
+            else
+            {
+                record = Find(zla.Child("II").Child("p1"), "p1", "p2");
+                record.Status = ZlaRecord.Cancelled;
+                record.CancellationReason = zla.V("II", "p2", "p1");
+                kind = "AZLA";
             }
 
             string digest;
@@ -268,12 +238,11 @@ namespace ZusService
             var upp = new XElement("UPP",
                 new XElement("NrRef", (string)document.Attribute("NrRef")),
                 new XElement("RodzajDokumentu", kind),
-                new XElement("SeriaNumer", seriesNumber),
+                new XElement("SeriaNumer", record.Series + record.Number),
                 new XElement("IdDokumentu", (string)zla.Attribute("id_dokumentu")),
                 new XElement("DataPrzyjecia", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local)),
                 new XElement("SkrotDokumentu", new XAttribute("Algorytm", "SHA-256"), digest)).ToString(SaveOptions.DisableFormatting);
-            if (record != null)
-                record.Upps[kind] = upp;
+            record.Upps[kind] = upp;
             return upp;
         }
 
@@ -352,18 +321,6 @@ namespace ZusService
                     E("Seria", f["SeriaZla"]), E("Numer", f["NumerZla"]), E("StatusPrzetwarzania", f["StatusZla"]), E("DataWystawienia", f["DataWystawieniaZla"]),
                     E("IdentyfikatorPlatnika", f["IdentyfikatorPlatnika"]), E("TypIdentyfikatoraPlatnika", f["TypIdentyfikatoraPlatnika"]))).ToList();
             return new object[] { Result(), connected, new XElement("LiczbaPowiazanychZla", connected.Count) };
-        }
-
-        private IEnumerable<object> FormStatuses(XElement request, Session session)
-        {
-            var forms = _reservations.Where(r => r.Value.PaperForm && r.Value.Npwz == session.Npwz).Select(r =>
-            {
-                var zla = _records.FirstOrDefault(z => z.Series + z.Number == r.Key);
-                var status = r.Value.Invalidated ? "UNIEWAZNIONY" : zla == null ? "ZWERYFIKOWANY" : zla.Status == ZlaRecord.Cancelled ? "ANULOWANY" : "WYKORZYSTANY";
-                return new Dictionary<string, string> { ["SeriaNumer"] = r.Key, ["Status"] = status };
-            });
-            var page = Query(forms, f => f, request, out var total);
-            return new object[] { Result(), page.Select(f => Record("StatusDruku", f, new[] { "SeriaNumer", "Status" })), new XElement("LiczbaWszystkichRekordow", total) };
         }
 
         /// <summary>

@@ -3,9 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
-using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using FENLEVIA.Signature.XadesBes;
@@ -37,8 +35,6 @@ namespace ZusService
             public string Npwz;
             public string OriginalId;
             public string CopyId;
-            public bool PaperForm;
-            public bool Invalidated;
         }
 
         private class ZusFault : Exception
@@ -67,22 +63,14 @@ namespace ZusService
                 ["usunSesje"] = (r, s) => { _sessions.Remove(s.Id); return new[] { Result() }; },
                 ["pobierzUprawnieniaNaDzien"] = Permissions,
                 ["sprawdzMozliwoscAnulowania"] = (r, s) => Possibilities(r, "MozliwoscAnulowania", id => CanCancel(Find(id), s)),
-                ["sprawdzMozliwoscUniewaznienia"] = (r, s) => Possibilities(r, "MozliwoscUniewaznienia", id => BlankForm(id, s) != null),
-                ["sprawdzMozliwoscElektronizacji"] = (r, s) => Possibilities(r, "MozliwoscElektronizacji", id => BlankForm(id, s) != null),
                 ["pobierzDaneLekarza"] = (r, s) => new object[] { s.Physician.Wire("DaneLekarza"), Result() },
                 ["pobierzMiejsceWykonywaniaZawodu"] = (r, s) => new object[] { Result(), s.Physician.Elements("MiejsceWykonywaniaZawodu").Select(w => w.Wire("MiejsceWykonywaniaZawodu")) },
-                ["pobierzDanePlatnika"] = Payer,
-                ["pobierzAdresyPlacowek"] = PayerAddresses,
                 ["pobierzDaneUbezpieczonego"] = (r, s) => new object[] { Insured(r)?.Wire("DaneUbezpieczonego", "CzlonekRodziny", "Platnik"), Result() },
                 ["pobierzCzlonkowRodzinyUbezpieczonego"] = (r, s) => new object[] { Result(), Insured(r)?.Elements("CzlonekRodziny").Select(f => f.Wire("CzlonekRodzinyUbezpieczonego")) },
                 ["pobierzPlatnikowUbezpieczonego"] = InsuredPayers,
                 ["pobierzLiterowyKodChoroby"] = LetterCodes,
                 ["pobierzKodChoroby"] = DiseaseCodes,
-                ["pobierzOpisChoroby"] = DiseaseDescription,
-                ["pobierzSlownikKodowPokrewienstwa"] = (r, s) => new object[] { _registry.RelativityCodes.Select(c => c.Wire("KodPokrewienstwa")), Result() },
                 ["pobierzSlownikPrzyczynAnulowania"] = (r, s) => new object[] { _registry.CancellationReasons.Select(c => c.Wire("Przyczyna")), Result() },
-                ["pobierzSlownikPrzyczynUniewaznienia"] = (r, s) => new object[] { _registry.InvalidationReasons.Select(c => c.Wire("Przyczyna")), Result() },
-                ["rezerwujSeriaNumerZla"] = BookSeriesNumbers,
                 ["pobierzIdentyfikatorDokumentu"] = DocumentIds,
                 ["pobierzSeriaNumerZla"] = SeriesNumbersForDocuments,
                 ["nadajSeriaNumerZla"] = AttachSeriesNumbers,
@@ -96,7 +84,6 @@ namespace ZusService
                 ["pobierzSzczegolyZlaBiezace"] = (r, s) => new object[] { Result(), Details("ZaswiadczenieBiezaceSzczegoly", r) },
                 ["pobierzSzczegolyZlaPrzetworzone"] = (r, s) => new object[] { Result(), Details("ZaswiadczeniePrzetworzoneSzczegoly", r) },
                 ["pobierzListePowiazanychZla"] = ConnectedZlas,
-                ["pobierzStatusyDrukowZla"] = FormStatuses,
             };
         }
 
@@ -220,21 +207,6 @@ namespace ZusService
         private static bool IsPerson(XElement person, string pesel, string passport)
             => (pesel != null && person.V("Pesel") == pesel) || (passport != null && person.V("SeriaNumerPaszportu") == passport);
 
-        private IEnumerable<object> Payer(XElement request, Session session)
-        {
-            var id = request.Child("Platnik");
-            var payer = _registry.FindPayer(id.V("Nip"), id.V("Pesel"), id.V("SeriaNumerPaszportu"));
-            var data = payer == null ? new XElement("DanePlatnika") : payer.Wire("DanePlatnika", "AdresyPlacowek");
-            data.Add(new XElement("PlatnikIstnieje", Bool(payer != null)));
-            return new[] { data, Result() };
-        }
-
-        private IEnumerable<object> PayerAddresses(XElement request, Session session)
-        {
-            var payer = _registry.FindPayer(request.V("NIP"), null, null) ?? throw new ZusFault(NotFound, "Nie znaleziono płatnika o podanym NIP");
-            return new object[] { E("NazwaPlatnika", (string)payer.Attribute("Nazwa")), payer.Elements("AdresyPlacowek").Select(a => a.Wire("AdresyPlacowek")), Result() };
-        }
-
         private IEnumerable<object> InsuredPayers(XElement request, Session session)
         {
             var payers = Insured(request)?.Elements("Platnik")
@@ -242,7 +214,7 @@ namespace ZusService
                 .Where(p => p != null)
                 .Select(p =>
                 {
-                    var payer = p.Wire("Platnik", "AdresyPlacowek");
+                    var payer = p.Wire("Platnik");
                     payer.Add(new XElement("PlatnikIstnieje", "true"));
                     return payer;
                 });
@@ -273,12 +245,6 @@ namespace ZusService
                 ["NazwaChoroby"] = (string)c.Attribute("Nazwa"),
             }, request, out var total);
             return new object[] { Result(), new XElement("LiczbaWszystkichRekordow", total), codes.Select(c => c.Wire("NumerStatystycznyChoroby")) };
-        }
-
-        private IEnumerable<object> DiseaseDescription(XElement request, Session session)
-        {
-            var code = _registry.FindIcd10(request.V("StatystycznyKodChoroby")) ?? throw new ZusFault(NotFound, "Nie znaleziono kodu choroby");
-            return new object[] { Result(), E("NazwaChoroby", (string)code.Attribute("Nazwa")), E("OpisChoroby", (string)code.Attribute("Opis")) };
         }
 
         #endregion
