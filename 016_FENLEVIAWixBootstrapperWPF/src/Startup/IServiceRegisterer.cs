@@ -8,7 +8,6 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Startup
 		void Register<TClass>() where TClass : class;
 		void Register<TInterface, TClass>() where TInterface : class where TClass : class, TInterface;
 		void Register<TInterface>(Func<TInterface> factory) where TInterface : class;
-		void Unregister<TInterface>() where TInterface : class;
 		T Get<T>();
 	}
 }

@@ -8,7 +8,6 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Routing
 		event EventHandler RouteEnded;
 		event EventHandler RouteAborted;
 
-		Route Route { get; }
 		Step CurrentStep { get; }
 
 		void Initialize(Route route);
