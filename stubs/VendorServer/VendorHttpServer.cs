@@ -119,15 +119,13 @@ namespace VendorServer
                         WriteJson(response, login);
                         return;
                     case "UserRegistered":
-                        if (!_state.Registrations.ContainsKey(login))
-                            _state.Registrations[login] = new System.Collections.Generic.List<DateTime>();
-                        _state.Registrations[login].Add(DateTime.Now);
+                        _state.Registrations[login] = (_state.Registrations.TryGetValue(login, out var registered) ? registered : 0) + 1;
                         WriteJson(response, login);
                         return;
                     case "ValsatraIssued":
-                        var count = JObject.Parse(body).Value<int>("Count");
-                        _state.Issues.Add(new IssueReport { IssuerId = login, IssueDateTime = DateTime.Now, Count = count });
-                        WriteJson(response, _state.Issues.Where(i => i.IssuerId == login).Sum(i => i.Count).ToString());
+                        var issued = (_state.Issued.TryGetValue(login, out var earlier) ? earlier : 0) + JObject.Parse(body).Value<int>("Count");
+                        _state.Issued[login] = issued;
+                        WriteJson(response, issued.ToString());
                         return;
                 }
             }

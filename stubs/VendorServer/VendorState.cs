@@ -18,13 +18,6 @@ namespace VendorServer
         public string    Url_Thumbnail { get; set; }
     }
 
-    public class IssueReport
-    {
-        public string   IssuerId      { get; set; }
-        public DateTime IssueDateTime { get; set; }
-        public int      Count         { get; set; }
-    }
-
     public class VendorState
     {
         private class Grant
@@ -49,9 +42,11 @@ namespace VendorServer
 
         public int TokenLifetimeSeconds { get; set; } = 3600;
 
-        public Dictionary<string, List<DateTime>> Registrations { get; } = new Dictionary<string, List<DateTime>>();
+        /// <summary>Login -> how many times the user registered.</summary>
+        public Dictionary<string, int> Registrations { get; } = new Dictionary<string, int>();
 
-        public List<IssueReport> Issues { get; } = new List<IssueReport>();
+        /// <summary>Login -> how many ZLAs the user reported issued.</summary>
+        public Dictionary<string, int> Issued { get; } = new Dictionary<string, int>();
 
         public object Lock => _lock;
 
