@@ -264,9 +264,9 @@ namespace ZusService
         private static bool CanCancel(ZlaRecord zla, Session session)
             => zla != null && zla.Npwz == session.Npwz && zla.Status != ZlaRecord.Cancelled;
 
-        private IEnumerable<object> Possibilities(XElement request, string name, Func<XElement, bool> allowed)
-            => new object[] { Result(), request.Children("SeriaNumerZla").Select(id => new XElement(name,
-                new XElement("SeriaNumerZla", id.Elements()), new XElement("DopuszczalnaAkcja", Bool(allowed(id))))).ToList() };
+        private IEnumerable<object> CancellationPossibilities(XElement request, Session session)
+            => new object[] { Result(), request.Children("SeriaNumerZla").Select(id => new XElement("MozliwoscAnulowania",
+                new XElement("SeriaNumerZla", id.Elements()), new XElement("DopuszczalnaAkcja", Bool(CanCancel(Find(id), session))))).ToList() };
 
         /// <summary>
         /// Tells the insured person and each payer of the cancelled ZLAs; a ZLA not cancelled is not

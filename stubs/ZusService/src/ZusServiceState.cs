@@ -62,7 +62,7 @@ namespace ZusService
             {
                 ["usunSesje"] = (r, s) => { _sessions.Remove(s.Id); return new[] { Result() }; },
                 ["pobierzUprawnieniaNaDzien"] = Permissions,
-                ["sprawdzMozliwoscAnulowania"] = (r, s) => Possibilities(r, "MozliwoscAnulowania", id => CanCancel(Find(id), s)),
+                ["sprawdzMozliwoscAnulowania"] = CancellationPossibilities,
                 ["pobierzDaneLekarza"] = (r, s) => new object[] { s.Physician.Wire("DaneLekarza"), Result() },
                 ["pobierzMiejsceWykonywaniaZawodu"] = (r, s) => new object[] { Result(), s.Physician.Elements("MiejsceWykonywaniaZawodu").Select(w => w.Wire("MiejsceWykonywaniaZawodu")) },
                 ["pobierzDaneUbezpieczonego"] = (r, s) => new object[] { Insured(r)?.Wire("DaneUbezpieczonego", "CzlonekRodziny", "Platnik"), Result() },
