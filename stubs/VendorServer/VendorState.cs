@@ -1,5 +1,5 @@
 // Stand-in for the vendor's side: the state of the identity server (users, issued tokens), of the
-// vendor's server behind ValsatraServerClient (registrations, issue reports, versions, installers)
+// vendor's server behind ValsatraServerClient (registrations, issue reports, versions)
 // and of the publisher's news feed read by MpNewsFeedApiClient. Held in memory only.
 using System;
 using System.Collections.Generic;
@@ -16,13 +16,6 @@ namespace VendorServer
         public int       Priority      { get; set; }
         public string    Title         { get; set; }
         public string    Url_Thumbnail { get; set; }
-    }
-
-    public class IssueReport
-    {
-        public string   IssuerId      { get; set; }
-        public DateTime IssueDateTime { get; set; }
-        public int      Count         { get; set; }
     }
 
     public class VendorState
@@ -47,15 +40,13 @@ namespace VendorServer
         /// <summary>Feed name -> its articles, in the order the feed returns them.</summary>
         public Dictionary<string, List<FeedArticle>> Feeds { get; set; } = new Dictionary<string, List<FeedArticle>>();
 
-        public string InstallerPath { get; set; }
-
-        public string PortableInstallerPath { get; set; }
-
         public int TokenLifetimeSeconds { get; set; } = 3600;
 
-        public Dictionary<string, List<DateTime>> Registrations { get; } = new Dictionary<string, List<DateTime>>();
+        /// <summary>Login -> how many times the user registered.</summary>
+        public Dictionary<string, int> Registrations { get; } = new Dictionary<string, int>();
 
-        public List<IssueReport> Issues { get; } = new List<IssueReport>();
+        /// <summary>Login -> how many ZLAs the user reported issued.</summary>
+        public Dictionary<string, int> Issued { get; } = new Dictionary<string, int>();
 
         public object Lock => _lock;
 
