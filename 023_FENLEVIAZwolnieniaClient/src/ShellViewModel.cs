@@ -23,6 +23,7 @@ namespace FENLEVIA.Zwolnienia.Client
         public ShellViewModel(BaseInjectionParameters p, ToolbarViewModel toolbar, HostViewModel host, StatusViewModel status) : base(p)
         {
             host.ConductWith(this);
+            Host = host;
 
             Status = status;
             Toolbar = toolbar;
