@@ -24,7 +24,7 @@ namespace Caliburn.Micro
         private static void OnClick(object sender, RoutedEventArgs e)
         {
             var button = (ButtonBase)sender;
-            if (string.IsNullOrEmpty(button.Name) || button.Command != null || Message.GetAttach(button) != null)
+            if (string.IsNullOrEmpty(button.Name) || button.Command != null)
             {
                 return;
             }
