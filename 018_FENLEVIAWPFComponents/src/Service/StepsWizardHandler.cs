@@ -16,7 +16,6 @@ namespace FENLEVIA.WPF.Components.Service
     private readonly Func<IWizardStep, bool> _canFinalize;
     private readonly Func<Task<bool>> _requestNextStep;
     private readonly Func<Task<bool>> _requestPreviousStep;
-    private readonly Func<IWizardStep, Task<bool>> _requestStep;
     private readonly Func<Task<bool>> _requestCancellation;
     private readonly Func<Task<bool>> _requestFinalization;
 
@@ -41,7 +40,6 @@ namespace FENLEVIA.WPF.Components.Service
       _canFinalize = canFinalize;
       _requestNextStep = requestNextStep;
       _requestPreviousStep = requestPreviousStep;
-      _requestStep = requestStep;
       _requestCancellation = requestCancellation;
       _requestFinalization = requestFinalization;
     }
