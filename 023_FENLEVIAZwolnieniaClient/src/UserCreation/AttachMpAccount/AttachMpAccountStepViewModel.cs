@@ -56,7 +56,7 @@ namespace FENLEVIA.Zwolnienia.Client.UserCreation.AttachMpAccount
 
 		private Task<bool> ValidateMpAccount()
 		{
-			// With defaultValue false, a failure inside the validator counts as an invalid account
+			// With fallback false, a failure inside the validator counts as an invalid account
 			// instead of letting navigation continue.
 			return _e.ExecuteAsync( () => _accountValidator.Validate(User.Username, User.Password), fallback:false );
 		}
