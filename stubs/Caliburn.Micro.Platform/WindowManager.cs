@@ -43,13 +43,6 @@ namespace Caliburn.Micro
             {
                 window.Owner = owner;
             }
-            if (settings != null)
-            {
-                foreach (var pair in settings)
-                {
-                    window.GetType().GetProperty(pair.Key)?.SetValue(window, pair.Value);
-                }
-            }
 
             ScreenExtensions.TryActivateAsync(rootModel);
             window.Closed += (s, e) => ScreenExtensions.TryDeactivateAsync(rootModel, true);
