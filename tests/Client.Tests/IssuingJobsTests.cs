@@ -118,7 +118,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J11_Cancelling_IsPossibleOnceAndTellsTheListWhichZlaWentAway()
+        public void J11_Cancelling_IsPossibleOnceAndTellsTheListToReload()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -129,11 +129,10 @@ namespace Client.Tests
 
                 ZlaChangeArgs change = null;
                 client.Get<IIssuedZlasChangesNotifier>().Changed += a => change = a;
-                client.Get<IZlaCanceller>().CancelZla(id.Serie, id.Number, new KedCancelationReason(reason.Code, reason.Name));
+                client.Get<IZlaCanceller>().CancelAllZla(new KedCancelationReason(reason.Code, reason.Name), "pomyłka", id);
 
                 Assert.Equal(ChangeType.Removal, change.Type);
-                Assert.Equal(id.Serie, change.ZlaSerie);
-                Assert.Equal(id.Number, change.ZlaNumber);
+                Assert.True(change.Many);
                 Assert.False(client.Get<IZlaCancellationPossibilityProvider>().Get(id).Single().CanCancel);
             }
         }
