@@ -1,4 +1,6 @@
 using System.Windows.Controls;
+using System.Windows.Input;
+using FENLEVIA.Valsatra.Model;
 
 namespace FENLEVIA.Zwolnienia.Client.Zla.Icd10
 {
@@ -7,6 +9,17 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Icd10
         public Icd10View()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A double-clicked suggestion is picked, so its letter codes are suggested too.
+        /// </summary>
+        private void OnSuggestionPicked(object sender, MouseButtonEventArgs e)
+        {
+            if (((ListBox)sender).SelectedItem is ZusStatisticalDiseaseCodeDto dto)
+            {
+                ((Icd10ViewModel)DataContext).RequestPick(dto);
+            }
         }
     }
 }
