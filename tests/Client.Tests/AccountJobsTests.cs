@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using FENLEVIA.Valsatra.Model.Enums;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors;
 using FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Providers;
@@ -101,6 +102,7 @@ namespace Client.Tests
 
                 Assert.Equal("1234567", physician.Physician.Npwz);
                 Assert.Equal("Kowalski", physician.Physician.FamilyName);
+                Assert.Equal(PhysicianStatus.CanIssueZla, physician.Status.Status);
             }
         }
     }

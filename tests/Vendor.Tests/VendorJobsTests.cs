@@ -91,6 +91,7 @@ namespace Vendor.Tests
             ValsatraVersion newest = provider.Get();
 
             Assert.Equal("99.10.0.0", newest.VersionString);
+            Assert.Equal("1.0.0.0", CurrentValsatraVersionProvider.CurrentValsatraVersion.VersionString);
             Assert.True(CurrentValsatraVersionProvider.CurrentValsatraVersion < newest);
         }
 

@@ -190,7 +190,7 @@ namespace ZusService
             var day = ZlaRecord.Date(request.V("Data")) ?? DateTime.Today;
             var status = session.Physician.Element("StatusLekarza");
             var since = ZlaRecord.Date((string)status?.Attribute("DataWydaniaDecyzji")) ?? DateTime.MinValue;
-            var canIssue = (string)status?.Attribute("Status") == "AKTYWNY" && day >= since;
+            var canIssue = (string)status?.Attribute("Status") == "A" && day >= since;
             return new[] { Result(), new XElement("MozliwoscWystawianiaZaswiadczenia", Bool(canIssue)) };
         }
 
