@@ -90,7 +90,15 @@ namespace EHR.Identity.Client
                 
                 // Blocks on the async call; an error from the server surfaces as an
                 // AggregateException.
-                var refreshedToken = _tokenRequestor.RefreshTokenAsync(AccessToken?.RefreshToken).Result;
+                EhrApiAccessToken refreshedToken;
+                try
+                {
+                    refreshedToken = _tokenRequestor.RefreshTokenAsync(AccessToken?.RefreshToken).Result;
+                }
+                catch (AggregateException e) when (e.InnerException is Exceptions.EhrTokenNotIssuedException)
+                {
+                    return false;
+                }
 
                 if (refreshedToken == null)
                 {
@@ -109,7 +117,15 @@ namespace EHR.Identity.Client
 
         private async Task<bool> TryRefreshTokenAsync()
         {
-            var token = await _tokenRequestor.RefreshTokenAsync(AccessToken?.RefreshToken);
+            EhrApiAccessToken token;
+            try
+            {
+                token = await _tokenRequestor.RefreshTokenAsync(AccessToken?.RefreshToken);
+            }
+            catch (Exceptions.EhrTokenNotIssuedException)
+            {
+                return false;
+            }
 
             if (token == null)
             {
