@@ -9,8 +9,8 @@ namespace FENLEVIA.Common.Comparision
     /// </summary>
     public class LevenshteinFuzzyStringComparer
     {
-        public int DeletionCost { get; set; }
-        public int InsertionCost { get; set; }
+        public int DeletionCost { get; set; } = 1;
+        public int InsertionCost { get; set; } = 1;
 
         public int CompareDistance(string source, string target)
         {
@@ -28,9 +28,9 @@ namespace FENLEVIA.Common.Comparision
             var distance = new int[source.Length + 1, target.Length + 1];
 
             for (var i = 0; i <= source.Length; i++)
-                distance[i, 0] = i;
+                distance[i, 0] = i * DeletionCost;
             for (var j = 0; j <= target.Length; j++)
-                distance[0, j] = j;
+                distance[0, j] = j * InsertionCost;
             for (var i = 1; i <= source.Length; i++)
             {
                 for (var j = 1; j <= target.Length; j++)
