@@ -102,7 +102,7 @@ namespace FENLEVIA.Common
 			/// transition.
 			/// </summary>
 			private Func<TEventArgs, Boolean> CanHandle<TTrigger>(StateMachineTransition<TState, TTrigger> transition) where TTrigger : TEventArgs => (TEventArgs eventArgs) => eventArgs.GetType() == typeof(TTrigger);
-			private Func<TEventArgs, TState, Boolean> Allowed<TTrigger>(StateMachineTransition<TState, TTrigger> transition) where TTrigger : TEventArgs => (TEventArgs eventArgs, TState state) => state.Equals(this.GetState((TTrigger)eventArgs));
+			private Func<TEventArgs, TState, Boolean> Allowed<TTrigger>(StateMachineTransition<TState, TTrigger> transition) where TTrigger : TEventArgs => (TEventArgs eventArgs, TState state) => state.Equals(transition.SourceState) && (transition.Condition == null || transition.Condition((TTrigger)eventArgs));
 			private Action<TEventArgs> Change<TTrigger>(StateMachineTransition<TState, TTrigger> transition) where TTrigger : TEventArgs =>
 				(TEventArgs eventArgs) =>
 				{
