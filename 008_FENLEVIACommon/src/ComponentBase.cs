@@ -116,6 +116,7 @@ namespace FENLEVIA.Common
 			if (!this.Components.ContainsKey(component.ComponentID))
 			{
 				this.Components.Add(component.ComponentID, component);
+				this._componentsByType.LockedInvoke(() => this._componentsByType.Clear());
 				// Attaching merges the per-thread current event holder of parent and child so the
 				// whole tree shares one; two trees that each already own a holder cannot be
 				// joined.
@@ -131,9 +132,10 @@ namespace FENLEVIA.Common
 			// Detach component event
 			if (this.Components.ContainsKey(component.ComponentID))
 			{
-				// The per-type observer cache in _componentsByType is not cleared here, so a
-				// detached component can still receive events of types cached before the detach.
+				// The per-type observer cache in _componentsByType is cleared here, so a
+				// detached component no longer receives events of types cached before the detach.
 				this.Components.Remove(component.ComponentID);
+				this._componentsByType.LockedInvoke(() => this._componentsByType.Clear());
 
 				// Debug
 				this.RaiseDebug("Detach: {0}", component);
@@ -190,8 +192,8 @@ namespace FENLEVIA.Common
 		#region Components Handling
 
 		/// <summary>
-		/// The observer list per event type is built once, on first use, from the children present
-		/// at that time; children attached later are not included for types already cached.
+		/// The observer list per event type is built on first use from the children present
+		/// at that time; the cache is cleared on every attach or detach and then rebuilt.
 		/// </summary>
 		private IEnumerable<TComponent> HandlingComponents<T>() where T : TEventArgs =>
 			this._componentsByType.LockedInvoke(() =>
@@ -209,7 +211,7 @@ namespace FENLEVIA.Common
 		/// Beyond the component's own acceptance check, this wraps CancelPropagation so the state
 		/// machines run only when cancellation is next evaluated. If any machine rejects the
 		/// trigger and the earlier behavior was None, propagation is cancelled locally. All
-		/// machines are asked and none skip, because All stops at the first false.
+		/// machines are asked and none skip, because every rejection is counted.
 		/// </summary>
 		private bool CanHandle<T>(T eventArgs)
 			where T : TEventArgs
@@ -225,7 +227,7 @@ namespace FENLEVIA.Common
 			eventArgs.CancelPropagation = () =>
 			{
 				var b = cancelPropagation.SafeInvoke(CancelPropagationBehavior.None);
-				if (!this._stateMachines.All(stateMachine => stateMachine.Handle<T>(eventArgs)) && b == CancelPropagationBehavior.None)
+				if (this._stateMachines.Count(stateMachine => !stateMachine.Handle<T>(eventArgs)) > 0 && b == CancelPropagationBehavior.None)
 					b = CancelPropagationBehavior.Locally;
 				return b;
 			};
@@ -439,11 +441,19 @@ namespace FENLEVIA.Common
 				else
 				{
 					// Add job
+					if (this._component.Disposed)
+						throw new ObjectDisposedException(this._component.GetType().Name);
 					var waitHandle = new ManualResetEvent(false);
 					this._component.AddJob(() =>
 					{
-						callback(state);
-						waitHandle.Set();
+						try
+						{
+							callback(state);
+						}
+						finally
+						{
+							waitHandle.Set();
+						}
 					});
 
 					// Wait action
