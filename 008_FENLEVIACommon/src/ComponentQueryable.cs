@@ -58,6 +58,7 @@ namespace FENLEVIA.Common
                 // The action runs on the parent before its children, so setting BreakRecursion or
                 // Break here still skips the whole subtree.
                 action(recursiveIteration);
+                iteration.Break = recursiveIteration.Break;
 
                 // Do a depth-first traversal of the tree.
                 if (!iteration.Break && !recursiveIteration.BreakRecursion && iteration.Item.Children != null)
@@ -68,7 +69,7 @@ namespace FENLEVIA.Common
                         action(childIteration);
                         // Copying the child's Break onto the parent iteration stops the parent's
                         // siblings too, so a break at any depth ends the whole walk.
-                        iteration.Break = childIteration.Break;
+                        iteration.Break |= childIteration.Break;
                     }, level + 1);
             });
         }
