@@ -46,7 +46,7 @@ namespace FENLEVIA.Common.Enums
             }
             if(flagsValue == 0UL)
             {
-                return enumValues.Contains(0UL);
+                return Convert.ToUInt64(value) != 0UL || enumValues.Contains(0UL);
             }
             return false;
         }
