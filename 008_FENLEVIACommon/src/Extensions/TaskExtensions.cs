@@ -78,7 +78,7 @@ namespace FENLEVIA.Common.Extensions
             {
                 return Task.FromResult(false);
             }
-            return factoriesArray[depht]().ContinueWith((t) => GetTask(factoriesArray, depht + 1, cancellationToken));
+            return factoriesArray[depht]().ContinueWith((t) => GetTask(factoriesArray, depht + 1, cancellationToken)).Unwrap();
         }
 
         /// <summary>
