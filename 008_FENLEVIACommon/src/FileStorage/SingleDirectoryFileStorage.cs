@@ -25,9 +25,18 @@ namespace FENLEVIA.Common.FileStorage
 				}
 
 				// CreateNew throws if the file appears between the check and the create.
-				using (var fs = new FileStream(fullName, FileMode.CreateNew))
+				var fs = new FileStream(fullName, FileMode.CreateNew);
+				try
 				{
-					CopyStreamBuffered(stream, fs);
+					using (fs)
+					{
+						CopyStreamBuffered(stream, fs);
+					}
+				}
+				catch
+				{
+					File.Delete(fullName);
+					throw;
 				}
 			}
 
