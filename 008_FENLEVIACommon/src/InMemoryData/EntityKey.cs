@@ -262,10 +262,10 @@ namespace FENLEVIA.Common.InMemoryData
                                         }
                                     );
                             }
+
+                            _data = _keysData[_entity.GetType()];
                         }
                     );
-
-                    _data = _keysData[_entity.GetType()];
                 }
 
                 return _data;
@@ -408,7 +408,7 @@ namespace FENLEVIA.Common.InMemoryData
                             )
                     )
                     &&
-                    (otherProperties.Count == 0);
+                    (otherProperties.Count == properties.Count);
             }
 
             return result;
