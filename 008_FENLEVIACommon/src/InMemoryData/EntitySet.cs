@@ -531,7 +531,7 @@ namespace FENLEVIA.Common.InMemoryData
 				rollbacks.AddRange(_added.Value.Where(entity => entity is EntityBase).Cast<EntityBase>());
 				// Pending adds never committed lose their key handlers. Committed entities that
 				// were pending removal get back the handlers Remove() detached.
-				_added.Value.Except(_entities).Where(entity => entity is EntityBase).Cast<EntityBase>().ForEach(entity =>
+				_added.Value.Except(ThreadingUtils.LockedInvoke(_entities, () => _entities.ToList())).Where(entity => entity is EntityBase).Cast<EntityBase>().ForEach(entity =>
 				{
 					if (entity.Key.Enabled)
 					{
@@ -545,7 +545,7 @@ namespace FENLEVIA.Common.InMemoryData
 			if (_removed.Value != null)
 			{
 				rollbacks.AddRange(_removed.Value.Where(entity => entity is EntityBase).Cast<EntityBase>());
-				_removed.Value.Intersect(_entities).Where(entity => entity is EntityBase).Cast<EntityBase>().ForEach(entity =>
+				_removed.Value.Intersect(ThreadingUtils.LockedInvoke(_entities, () => _entities.ToList())).Where(entity => entity is EntityBase).Cast<EntityBase>().ForEach(entity =>
 				{
 					if (entity.Key.Enabled)
 					{
@@ -561,7 +561,10 @@ namespace FENLEVIA.Common.InMemoryData
 			// Entities edited in place are rolled back only if a change event fired on this
 			// thread.
 			if (_changed.Value)
-				rollbacks.AddRange(_entities.Where(entity => entity is EntityBase).Cast<EntityBase>().Where(entity => entity.HasChanges));
+				ThreadingUtils.LockedInvoke(_entities, () =>
+				{
+					rollbacks.AddRange(_entities.Where(entity => entity is EntityBase).Cast<EntityBase>().Where(entity => entity.HasChanges));
+				});
 
 			rollbacks.ForEach(entity => entity.Rollback());
 
@@ -838,6 +841,8 @@ namespace FENLEVIA.Common.InMemoryData
 			{
 				if (_enumerator == null)
 					_enumerator = Query.ToList().GetEnumerator();
+				else
+					_enumerator.Reset();
 
 				return _enumerator;
 			}
