@@ -20,8 +20,8 @@ namespace FENLEVIA.Common.Utils {
           try {
             return GetAssembly(assembly, String.Format("{0}.{1}.exe", resourcesNamespace, new AssemblyName(e.Name).Name));
           }
-          catch (FileNotFoundException exception) {
-            throw new FileNotFoundException(String.Format("Cannot load assembly {0} from resources", new AssemblyName(e.Name).Name), exception);
+          catch (FileNotFoundException) {
+            return null;
           }
         }
       };
