@@ -39,7 +39,7 @@ namespace FENLEVIA.Common.Utils
 
           case OperatingSystem.Linux:
             process.StartInfo.FileName = "/bin/bash";
-            process.StartInfo.Arguments = StringUtils.FormatArgs("-c \" {0} \"", command);
+            process.StartInfo.Arguments = StringUtils.FormatArgs("-c \" {0} \"", System.Text.RegularExpressions.Regex.Replace(command, @"(\\*)""", @"$1$1\"""));
             break;
 
           default:
