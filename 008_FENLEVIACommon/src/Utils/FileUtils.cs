@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Text;
@@ -52,7 +53,7 @@ namespace FENLEVIA.Common.Utils
         }
 
         /// <summary>
-        /// Reads through File.OpenRead and writes a fresh stream rather than calling File.Copy;
+        /// Reads through a stream shared for read and write and writes a fresh stream rather than calling File.Copy;
         /// with overwrite false an existing destination is rejected before anything is opened.
         /// </summary>
         public static void NonLockingCopy(string sourceFileName, string destFileName, bool overwrite)
@@ -63,7 +64,7 @@ namespace FENLEVIA.Common.Utils
             if (!overwrite && File.Exists(destFileName))
                 throw new ArgumentException("Destination file already exists", nameof(destFileName));
 
-            using (var source = File.OpenRead(sourceFileName))
+            using (var source = File.Open(sourceFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var destination = new FileStream(destFileName, FileMode.Create, FileAccess.Write))
                 source.CopyTo(destination);
         }
@@ -97,11 +98,13 @@ namespace FENLEVIA.Common.Utils
 
         #region Read Line
 
+        private static readonly ConditionalWeakTable<FileStream, StrongBox<long>> reverseReadPositions = new ConditionalWeakTable<FileStream, StrongBox<long>>();
+
         /// <summary>
         /// Each call returns the line ending at the current position and leaves the stream
-        /// positioned just before it, so repeated calls walk the file backwards. A position of 0
-        /// means start at the end; 1 means the first line has already been returned, and the call
-        /// gives null.
+        /// positioned just before it, so repeated calls walk the file backwards. When the stream is
+        /// not where the previous call left it, a position of 0 means start at the end; 1 means the
+        /// first line has already been returned, and the call gives null.
         /// </summary>
         public static string ReadLineFromEOF(this FileStream stream)
         {
@@ -110,9 +113,11 @@ namespace FENLEVIA.Common.Utils
             var typeLine = "\n";
             int byteSize = encoding.GetByteCount(typeLine);
             byte[] byteBuffer = encoding.GetBytes(typeLine);
-            if (stream.Position == 0)
+            StrongBox<long> left;
+            bool walking = reverseReadPositions.TryGetValue(stream, out left) && left.Value == stream.Position;
+            if (!walking && stream.Position == 0)
                 stream.Seek(0, SeekOrigin.End);
-            else if (stream.Position == 1)
+            else if (!walking && stream.Position == 1)
                 return null;
 
             long oldPosition = stream.Position;
@@ -130,13 +135,15 @@ namespace FENLEVIA.Common.Utils
                     byteBuffer = new byte[oldPosition - stream.Position];
                     stream.Read(byteBuffer, 0, byteBuffer.Length);
                     stream.Seek(sizeToRead, SeekOrigin.End);
+                    reverseReadPositions.GetOrCreateValue(stream).Value = stream.Position;
                     return encoding.GetString(byteBuffer).RemoveWrapCharacters();
                 }
             }
             // No newline was found before the start, so the remainder from byte 0 is the first
             // line.
-            if (stream.Position == 1)
+            if (stream.Position == 1 || walking)
             {
+                reverseReadPositions.Remove(stream);
                 stream.Seek(-stream.Length, SeekOrigin.End);
                 byteBuffer = new byte[oldPosition];
                 stream.Read(byteBuffer, 0, byteBuffer.Length);
