@@ -46,13 +46,13 @@ namespace FENLEVIA.Common.Utils
         }
 
         /// <summary>
-        /// The Bitmap is built from a stream that is disposed on return; GDI+ generally expects
+        /// The Bitmap is built from a stream that is left open, as GDI+ generally expects
         /// that stream to stay open for the image's lifetime.
         /// </summary>
         public static Image ToImage(this byte[] imageBytes)
         {
-            using (var stream = new MemoryStream(imageBytes, 0, imageBytes.Length))
-                return new Bitmap(stream);
+            var stream = new MemoryStream(imageBytes, 0, imageBytes.Length);
+            return new Bitmap(stream);
         }
 
         public static string ToBase64String(this Image image, ImageFormat format)
