@@ -210,7 +210,7 @@ namespace FENLEVIA.Common.Utils
 			// A null result means there was nothing to fold; the fallback flattens the queries in
 			// memory, giving an empty queryable for an empty source.
 			if (result is null)
-				result = source.SelectMany(x => x).AsQueryable();
+				result = source.Where(x => x != null).SelectMany(x => x).AsQueryable();
 			return result;
 		}
 		public static IQueryable<TSource> Union<TSource>(this IEnumerable<IQueryable<TSource>> source, IQueryable<TSource> source2)
