@@ -70,7 +70,7 @@ public static class PathUtils
         // relative path resolves against the current drive.
         if (!path.StartsWith ("/") && !path.StartsWith ("\\"))
         {
-            var root = Path.GetPathRoot (path);
+            var root = Path.GetPathRoot (Path.GetFullPath (path));
             var drive = new DriveInfo (root);
             result = drive.DriveType == DriveType.Network;
         }
