@@ -51,7 +51,8 @@ public class PerformanceChecker : ComponentBase
             Tuple<string, TimeSpan>? time = null;
             // The list is per thread, so nested Execute calls on one thread share it while other
             // threads keep their own.
-            if (_times.Value == null) _times.Value = new List<Tuple<string, TimeSpan>> ();
+            var ownsList = _times.Value == null;
+            if (ownsList) _times.Value = new List<Tuple<string, TimeSpan>> ();
 
             try
             {
@@ -78,11 +79,9 @@ public class PerformanceChecker : ComponentBase
             }
             finally
             {
-                // An untimed entry is removed again when its own call ends. It is therefore in the
-                // list only while the call is still open, and the list is dropped once empty.
-                if (time != null) _times.Value.Remove (time);
-
-                if (_times.Value.Count == 0) _times.Value = null;
+                // An untimed entry stays in the list for an enclosing timed call to report. The call
+                // that created the list drops it when it ends.
+                if (ownsList) _times.Value = null;
             }
         }
     }
