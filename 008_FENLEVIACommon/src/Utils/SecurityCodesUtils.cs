@@ -140,7 +140,7 @@ namespace FENLEVIA.Common.Utils
 					int q;
 					if( bitLenght > 16 )
 					{
-						crcLow = (ushort)( ( bytes[ index + 1 ] ) | ( bytes[ index ] << 8 ) );
+						crcLow = (ushort)( ( index + 1 < bytes.Length ? bytes[ index + 1 ] : 0 ) | ( bytes[ index ] << 8 ) );
 						index += 2;
 
 						q = 16;
