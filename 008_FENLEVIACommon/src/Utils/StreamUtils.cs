@@ -22,6 +22,7 @@ namespace FENLEVIA.Common.Utils
 					catch( Exception e )
 					{
 						exception = e;
+						throw new CrossThreadException( $"{ nameof( ReadAsync ) } internal exception", e );
 					}
 
 					return result;
