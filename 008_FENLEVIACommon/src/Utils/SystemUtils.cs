@@ -19,7 +19,7 @@ namespace FENLEVIA.Common.Utils {
       SecurityProtocolType current = (SecurityProtocolType)ServicePointManager.SecurityProtocol;
 
       // new
-      SecurityProtocolType newer = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls12;
+      SecurityProtocolType newer = SecurityProtocolType.Tls | SecurityProtocolType.Tls12;
       if (EnvironmentUtils.IsWindowsPlatform && EnvironmentUtils.WindowsVersion > WindowsVersion.WindowsVista || EnvironmentUtils.OperatingSystem == OperatingSystem.Linux) {
         newer = newer | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
         if (tls13) {
