@@ -88,7 +88,7 @@ namespace FENLEVIA.Common.Extensions
             {
                 return null;
             }
-            // Falls back to the object's own type when no IEnumerable<T> is found.
+            // Falls back to object when no IEnumerable<T> is found.
             var type = GetElementType(source);
 
             // The source is enumerated once to count and again inside func.
@@ -120,7 +120,7 @@ namespace FENLEVIA.Common.Extensions
             }
             // Picks the first generic IEnumerable interface, so a type implementing several may
             // give an arbitrary one.
-            return type.GetInterfaces().Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(t => t.GenericTypeArguments[0]).FirstOrDefault() ?? type;
+            return type.GetInterfaces().Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(t => t.GenericTypeArguments[0]).FirstOrDefault() ?? typeof(object);
         }
     }
 }
