@@ -30,7 +30,7 @@ namespace FENLEVIA.Valsatra.Conversion
                 givenName: obj?.Patient?.GivenName,
                 familyName: obj?.Patient?.FamilyName,
                 insuredIn: InsuranceProvider.Zus,
-                birthDate: string.IsNullOrEmpty(obj?.Patient?.Pesel) ? obj?.Patient.Birthdate : null,
+                birthDate: string.IsNullOrEmpty(obj?.Patient?.Pesel) ? obj?.Patient?.Birthdate : null,
                 address: patientAddress
             );
 
