@@ -221,7 +221,7 @@ namespace FENLEVIA.Valsatra.GeneratedProxies._2016_06_01 {
         
         public System.IAsyncResult BeginzalogujPodpisem(string PodpisaneOswiadczenie, MetodaUwierzytelnienia MetodaWeryfikacji, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("zalogujPodpisem", new object[] {
-                        PodpisaneOswiadczenie,
+                        new FENLEVIA.Valsatra.Serialization.Infrastructure.CDataWrapper().ToCData(PodpisaneOswiadczenie),
                         MetodaWeryfikacji}, callback, asyncState);
         }
         
@@ -240,7 +240,7 @@ namespace FENLEVIA.Valsatra.GeneratedProxies._2016_06_01 {
                 this.zalogujPodpisemOperationCompleted = new System.Threading.SendOrPostCallback(this.OnzalogujPodpisemOperationCompleted);
             }
             this.InvokeAsync("zalogujPodpisem", new object[] {
-                        PodpisaneOswiadczenie,
+                        new FENLEVIA.Valsatra.Serialization.Infrastructure.CDataWrapper().ToCData(PodpisaneOswiadczenie),
                         MetodaWeryfikacji}, this.zalogujPodpisemOperationCompleted, userState);
         }
         
