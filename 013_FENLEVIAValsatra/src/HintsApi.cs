@@ -197,13 +197,13 @@ namespace FENLEVIA.Valsatra
         public ZusRelativityDegreeCodeDto[] GetRelativityDegreeCodes()
         {
             GeneratedProxies._2019_09_20.docTypeRef_Rezultat res = null;
-            // The dictionary array is projected before HandleResponse runs, so a null array from
-            // the service throws in Select instead of reaching HandleResponse. The same pattern
-            // appears in the two reason dictionaries below.
+            // The dictionary array is projected before HandleResponse runs; a null array from the
+            // service passes through as null so HandleResponse still sees the result. The same
+            // pattern appears in the two reason dictionaries below.
             var ret = InvokeProxy(proxy => proxy
                 .pobierzSlownikKodowPokrewienstwa(SessionId, out res))
-                .Select(x => new ZusRelativityDegreeCodeDto(x))
-                .ToArray();
+                ?.Select(x => new ZusRelativityDegreeCodeDto(x))
+                ?.ToArray();
 
             return HandleResponse(ret, res);
         }
@@ -213,8 +213,8 @@ namespace FENLEVIA.Valsatra
             GeneratedProxies._2019_09_20.docTypeRef_Rezultat res = null;
             var ret = InvokeProxy(proxy => proxy
                 .pobierzSlownikPrzyczynAnulowania(SessionId, out res))
-                .Select(x => new ZusCancellationReasonDto(x))
-                .ToArray();
+                ?.Select(x => new ZusCancellationReasonDto(x))
+                ?.ToArray();
 
             return HandleResponse(ret, res);
         }
@@ -224,8 +224,8 @@ namespace FENLEVIA.Valsatra
             GeneratedProxies._2019_09_20.docTypeRef_Rezultat res = null;
             var ret = InvokeProxy(proxy => proxy
                 .pobierzSlownikPrzyczynUniewaznienia(SessionId, out res))
-                .Select(x => new ZusInvalidationReasonDto(x))
-                .ToArray();
+                ?.Select(x => new ZusInvalidationReasonDto(x))
+                ?.ToArray();
 
             return HandleResponse(ret, res);
         }
