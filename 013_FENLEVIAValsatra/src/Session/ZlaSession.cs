@@ -85,6 +85,8 @@ namespace FENLEVIA.Valsatra.Session
             // provider read it from this instance.
             Certificate = certificate;
             var sessionId = CreateSessionApi().LoginWithCertificate();
+            if (string.IsNullOrEmpty(sessionId))
+                return null;
             var physician = GetPhysician(sessionId);
             var data = new ZlaSessionData(login, sessionId, physician);
             _sessionStorage.Set(data);
