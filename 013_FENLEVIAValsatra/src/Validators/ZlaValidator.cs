@@ -37,7 +37,7 @@ namespace FENLEVIA.Valsatra.Validators
                 throw new ArgumentNullException(nameof(zlaPair));
             }
             var entries = YieldEntries(zlaPair).ToArray();
-            return new ZlaValidationResult(entries.Length == 0, zlaPair?.Original.ToString(), entries);
+            return new ZlaValidationResult(entries.Length == 0, zlaPair?.Original?.ToString(), entries);
         }
         private IEnumerable<ZlaValidationEntry> YieldEntries(KedZlaPair zlaPair)
         {
@@ -57,6 +57,10 @@ namespace FENLEVIA.Valsatra.Validators
         }
         private IEnumerable<ZlaValidationEntry> YieldEntries(KedZla zla)
         {
+            if (zla == null)
+            {
+                yield break;
+            }
             // The type symbol is attached to every entry from this document, so messages from the
             // original and the copy can be told apart.
             string shortenedZlaSymbol = zla?.DocumentId?.Type.ToValsatraString();
@@ -332,7 +336,7 @@ namespace FENLEVIA.Valsatra.Validators
             {
                 return true;
             }
-            if (zla.Leave.HospitalizationPeriod != null
+            if (zla.Leave?.HospitalizationPeriod != null
                 && HospitalizedDuringWholeLeave(zla))
             {
                 return true;
