@@ -85,8 +85,8 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Progress
 
         private void Initialize()
         {
-            // Closing is blocked until a run is canceled; the flag is set here because the field
-            // starts true.
+            // Closing is blocked until a run is canceled or stopped by files in use; the flag is
+            // set here because the field starts true.
             CanClose = false;
 
             StartCommand = new RelayCommand(() =>
@@ -161,8 +161,8 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Progress
         }
 
         /// <summary>
-        /// Only cancellation enables Close here; after an error or completion the flags are left to
-        /// the subclass hooks and other steps.
+        /// Cancellation and files in use enable Close; after an error or completion the flags are
+        /// left to the subclass hooks and other steps.
         /// </summary>
         private void OnInstallationCanceled(object sender, EventArgs args)
         {
@@ -225,6 +225,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Progress
             ProgressMessage = InstallAbortedWithErrorMessage;
 
             AbortInstallation();
+            CanClose = true;
 
             DispatcherHelper.CheckBeginInvokeOnUI(
                 () =>
