@@ -55,10 +55,10 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Components.Steps.Progress
             catch
             {
                 ExitAfterError();
+                return;
             }
 
-            // Reached even after ExitAfterError, because that exit is only queued on the UI
-            // dispatcher.
+            // Reached only when closing the conflicting apps did not fail.
             RunProgress();
         }
 
