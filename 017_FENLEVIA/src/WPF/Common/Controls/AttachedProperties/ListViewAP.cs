@@ -95,6 +95,8 @@ public static class ListViewAP
          //Remove
          lv.RemoveHandler(ButtonBase.ClickEvent, new RoutedEventHandler(OnHeaderClick));
          dpd.RemoveValueChanged(lv, OnItemSourceChangedHandler);
+         lv.Loaded -= OnSortableListViewLoaded;
+         lv.Unloaded -= OnSortableListViewUnloaded;
       }
 
       if ((bool)e.NewValue)
@@ -102,7 +104,22 @@ public static class ListViewAP
          //Register
          lv.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(OnHeaderClick));
          dpd.AddValueChanged(lv, OnItemSourceChangedHandler);
+         lv.Loaded += OnSortableListViewLoaded;
+         lv.Unloaded += OnSortableListViewUnloaded;
       }
+   }
+
+   private static void OnSortableListViewLoaded(object sender, RoutedEventArgs e)
+   {
+      var dpd = DependencyPropertyDescriptor.FromProperty(ListView.ItemsSourceProperty, typeof(ListView));
+      dpd.RemoveValueChanged(sender, OnItemSourceChangedHandler);
+      dpd.AddValueChanged(sender, OnItemSourceChangedHandler);
+   }
+
+   private static void OnSortableListViewUnloaded(object sender, RoutedEventArgs e)
+   {
+      var dpd = DependencyPropertyDescriptor.FromProperty(ListView.ItemsSourceProperty, typeof(ListView));
+      dpd.RemoveValueChanged(sender, OnItemSourceChangedHandler);
    }
 
    /// <summary>
