@@ -63,7 +63,7 @@ namespace FENLEVIA.WPF.Common.Controls.AttachedProperties
                 ClipboardHelper.SetClipboardText(tb?.Text);
             });
 
-            tb.SetValue(TextBlock.TextProperty, null);
+            tb.SetCurrentValue(TextBlock.TextProperty, null);
         }
 
         // ---------------------------------------------------------------------------
