@@ -48,6 +48,20 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
                     typeof(MpAnimatedContentControl)));
         }
 
+        public MpAnimatedContentControl()
+        {
+            var dpd = DependencyPropertyDescriptor.FromProperty(
+                ContentProperty,
+                typeof(ContentControl));
+            Loaded += (s, e) =>
+            {
+                dpd.RemoveValueChanged(this, ContentChangedHandler);
+                if (ContentChangedAnimation != null)
+                    dpd.AddValueChanged(this, ContentChangedHandler);
+            };
+            Unloaded += (s, e) => dpd.RemoveValueChanged(this, ContentChangedHandler);
+        }
+
         #endregion
 
         #region Static member
@@ -93,8 +107,8 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
             // control type.
             var cc = (MpAnimatedContentControl)sender;
             // The subscription stays after ContentChangedAnimation is set back to null, so a later
-            // Content change would call Begin on null here.
-            cc.ContentChangedAnimation.Begin(cc);
+            // Content change runs nothing here.
+            cc.ContentChangedAnimation?.Begin(cc);
         }
 
         #endregion
