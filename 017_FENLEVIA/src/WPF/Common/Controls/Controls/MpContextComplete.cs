@@ -334,12 +334,11 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
 
 		/// <summary>
 		/// Inserts at the caret rather than at the end. For example, "abcdef" with caret 3 and "XY"
-		/// becomes "abcXYdef" with caret 5. string.Insert throws on a null value, so selectedItem
-		/// must not be null.
+		/// becomes "abcXYdef" with caret 5. A null selectedItem inserts nothing.
 		/// </summary>
 		private void AppendText(object selectedItem)
 		{
-			var suggestedText = selectedItem?.ToString();
+			var suggestedText = selectedItem?.ToString() ?? string.Empty;
 			var old = (_textArea.Text ?? string.Empty);
 			var carretIndex = Math.Max(_textArea.CaretIndex, 0);
 
