@@ -98,9 +98,14 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
 					new FrameworkPropertyMetadata(
 						defaultValue:         @"hh\:mm",
 						flags:                FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
-						propertyChangedCallback: OnTimeStringChanged
+						propertyChangedCallback: OnTimeStringFormatChanged
 					)
 				);
+		private static void OnTimeStringFormatChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+		{
+			if (d is MpTimePicker picker && picker.Time != null)
+				picker.TimeString = picker.Time.Value.ToString(picker.TimeStringFormat);
+		}
 		private static void OnTimeStringChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			(d as MpTimePicker)?.OnTimeStringChanged(e);
