@@ -57,6 +57,9 @@ namespace FENLEVIA.WPF.Common.Controls.Panels
             }
             var width = finalSize.Width;
             var height = 0.0d;
+            var childSize = double.IsInfinity(_container.AvailableChildSize.Width) ?
+                new Size(width / _container.DesiredColumnsCount, _container.AvailableChildSize.Height) :
+                _container.AvailableChildSize;
 
             foreach (var column in _container.Columns)
             {
@@ -64,7 +67,7 @@ namespace FENLEVIA.WPF.Common.Controls.Panels
                 {
                     var arranged = ArrangeChild(
                             widget.Widget,
-                            _container.AvailableChildSize,
+                            childSize,
                             column.Index,
                             widget.WidgetYPosition);
                     widget.SetArrangementSize(arranged);
