@@ -51,7 +51,7 @@ namespace FENLEVIA.WPF.Common.Controls.Panels
             // Desired size
             var width = !double.IsPositiveInfinity(availableSize.Width) ?
                 availableSize.Width :
-                Children.Cast<FrameworkElement>().Where(e => e != null).Max(e => e.DesiredSize.Width);
+                Children.Cast<FrameworkElement>().Where(e => e != null).Select(e => e.DesiredSize.Width).DefaultIfEmpty(0).Max();
             var height = containerSizeInMinutes * Options.PxPerMinuteRatio;
             return new Size(width, height);
         }
