@@ -58,10 +58,10 @@ namespace FENLEVIA.WPF.Common.Controls.Services
             {
                 return null;
             }
-            // Clamped to the last character, so a caret at text.Length is still accepted. Scanning
+            // Starts at the character before the caret, so a caret at text.Length is still accepted. Scanning
             // back to a terminator gives the index after it; none gives 0. For example, "Hi. yo"
             // with caret 5 gives 3.
-            for (int i = Math.Min(caretIndex, text.Length - 1); i >= 0; i--)
+            for (int i = caretIndex - 1; i >= 0; i--)
             {
                 var @char = text[i];
                 if (IsTerminationChar(@char))
