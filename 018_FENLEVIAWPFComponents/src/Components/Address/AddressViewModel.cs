@@ -62,7 +62,7 @@ namespace FENLEVIA.WPF.Components.Components.Address
                 if (_PostalCode != value)
                 {
                     _PostalCode = value;
-                    NotifyOfPropertyChange(() => PostalCode);
+                    NotifyOfValidatedPropertyChange(() => PostalCode);
                 }
             }
         }
@@ -79,7 +79,7 @@ namespace FENLEVIA.WPF.Components.Components.Address
                 if (_HouseNo != value)
                 {
                     _HouseNo = value;
-                    NotifyOfPropertyChange(() => HouseNo);
+                    NotifyOfValidatedPropertyChange(() => HouseNo);
                 }
             }
         }
@@ -143,6 +143,7 @@ namespace FENLEVIA.WPF.Components.Components.Address
             : base(p, onValidatedValuesChanged)
         {
             _partsProvider = partsProvider;
+            _NotNull = notNull;
             Suggestion = finderFactory.Create(SuggestionsProvider, OnSuggestionChanged, onValidatedValuesChanged: () => NotifyInnerValidation(() => Suggestion));
             Country = finderFactory.Create(CountriesProvider, OnCountryChanged, cdto?.Country, notNull, () => NotifyInnerValidation(() => Country));
             City = autoCompleteFactory.Create(CitiesProvider, null, cdto?.City, notNull, () => NotifyInnerValidation(() => City));
