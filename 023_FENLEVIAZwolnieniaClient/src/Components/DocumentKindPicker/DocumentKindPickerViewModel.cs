@@ -23,6 +23,8 @@ namespace FENLEVIA.Zwolnienia.Client.Components.DocumentKindPicker
                 {
                     _Selected = value;
                     NotifyOfValidatedPropertyChange(() => Selected);
+                    if (value != null)
+                        _selectionChangedCallback?.Invoke(value.Kind);
                 }
             }
         }
@@ -47,12 +49,12 @@ namespace FENLEVIA.Zwolnienia.Client.Components.DocumentKindPicker
             Action onValidatedValuesChanged = null)
             : base(p, onValidatedValuesChanged)
         {
-            _selectionChangedCallback = selectionChangedCallback;
             NotNull = notNull;
             // A null or unknown kind finds no match and leaves Selected null.
             Selected = All?
                 .FirstOrDefault(a =>
                     a.Kind == kind);
+            _selectionChangedCallback = selectionChangedCallback;
         }
 
         protected override void OnDisposing()
