@@ -81,11 +81,15 @@ namespace FENLEVIA.Zwolnienia.Client.Components.IssuedZlas
 
             // Paginator gets the count of items shown so far, so it can work out whether more
             // remain against the server total.
-            Paginator.Set(List.Count, zlas.TotalCount);
+            Paginator.Set(List.Count, zlas?.TotalCount ?? List.Count);
         }
 
         private void AppendResult(ZlaPaginatedResultDto<ZlaDto> zlas)
         {
+            if (zlas == null)
+            {
+                return;
+            }
             var vms = _e.Execute(
                 () => zlas?.Results?
                     .Select(zla => _zlaFactory.Create(zla))
