@@ -134,7 +134,8 @@ namespace FENLEVIA.Zwolnienia.Client.Components.Issuing
             // failed creation leaves the old draft in place.
             var zlaModel = await _e.ExecuteAsync(()=>CreateZlaFor(zla), this, null);
 
-            await SetZlaModel(zlaModel);
+            if (zlaModel != null)
+                await SetZlaModel(zlaModel);
         }
 
         private ZlaToIssueViewModel CreateZlaFor(KedZlaTemplate zla)
@@ -206,7 +207,8 @@ namespace FENLEVIA.Zwolnienia.Client.Components.Issuing
 
             var zlaModel = await _e.ExecuteAsync(()=>CreateZlaFor(zlaTemplate), this, null);
             
-            await SetZlaModel(zlaModel);
+            if (zlaModel != null)
+                await SetZlaModel(zlaModel);
         }
 
         private KedPayer CreatePayer(ZusPayerDto payerDto)
