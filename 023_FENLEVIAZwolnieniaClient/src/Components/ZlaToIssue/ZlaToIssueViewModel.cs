@@ -209,10 +209,9 @@ namespace FENLEVIA.Zwolnienia.Client.Components.ZlaToIssue
         private async Task OnIssued(SentKedZlaPairPacketsCollection res)
         {
             var view = await _e.ExecuteAsync(() => _previewIssuedFactory.Create(res));
-            if(view == null) { return; }
-            _n.RequestWindow(view);
-            // Invoked only after the summary window has been requested. If the summary cannot be
-            // built, the owner is not told that issuing happened, even though the certificate was
+            if(view != null) { _n.RequestWindow(view); }
+            // Invoked after the summary window has been requested. If the summary cannot be
+            // built, the owner is still told that issuing happened, since the certificate was
             // issued.
             _issuedCallback?.Invoke();
         }
