@@ -90,9 +90,9 @@ namespace FENLEVIA.Zwolnienia.Client.Screens.PreviewZla
         }
         public async Task RequestSaveCopy()
         {
-            // Zla?.Get() is not null-checked before GetSanitizedCopy, so a null from Get() throws
-            // here rather than returning.
-            Valsatra.Model.Documents.KedZla zla = Zla?.Get().GetSanitizedCopy();
+            // Zla?.Get() is null-checked before GetSanitizedCopy, so a null from Get() returns
+            // quietly here as in RequestSave.
+            Valsatra.Model.Documents.KedZla zla = Zla?.Get()?.GetSanitizedCopy();
             if (zla == null) return;
             await _e.ExecuteAsync(() => _htmlFilePersistor.SaveFile(zla), this);
         }
