@@ -110,6 +110,7 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
    {
     E = false;
    }
+   NotifyOfPropertyChange(() => CodesDisplay);
   }
 
   public async Task TrySuggestCodesAsync(Valsatra.Model.Common.ZusInsuredPerson insured, DateTime from, string code)
