@@ -185,6 +185,7 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Leave
 
         private void Set(KedZlaData zlaData, bool performValidation = true)
         {
+            _StationaryStay = zlaData?.StationaryZOZStay ?? false;
             _Recommendation = zlaData?.Recommendation;
             OnSet(performValidation);
         }
