@@ -22,7 +22,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.ErrorHandling
         }
         /// <summary>
         /// The action runs on a thread-pool task. Its exception surfaces at the await and is caught
-        /// below, and the method then returns default(TResult).
+        /// below, and the method then returns the fallback.
         /// </summary>
         public async Task<TResult> ExecuteAsync<TResult>(Func<TResult> action, IBusyIndicator indicator = null, TResult fallback = default(TResult))
         {
@@ -36,7 +36,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.ErrorHandling
             catch (Exception ex)
             {
                 OnError(_translator.Translate(ex), ex);
-                return default(TResult);
+                return fallback;
             }
             finally
             {
@@ -65,7 +65,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.ErrorHandling
             }
         }
         /// <summary>
-        /// Runs synchronously on the caller's thread. A failure returns default(TResult).
+        /// Runs synchronously on the caller's thread. A failure returns the fallback.
         /// </summary>
         public TResult Execute<TResult>(Func<TResult> action, IBusyIndicator indicator = null, TResult fallback = default(TResult))
         {
@@ -77,7 +77,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.ErrorHandling
             catch (Exception ex)
             {
                 OnError(_translator.Translate(ex), ex);
-                return default(TResult);
+                return fallback;
             }
             finally
             {
