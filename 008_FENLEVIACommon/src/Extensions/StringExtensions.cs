@@ -84,7 +84,7 @@ namespace FENLEVIA.Common.Extensions
 
         /// <summary>
         /// True when the space-insensitive distance is at most allowedDistance. This comparer keeps
-        /// insertion and deletion cost at their default of 0.
+        /// insertion and deletion cost at their default of 1.
         /// </summary>
         public static bool IsSimlilar(this string source, string target, int allowedDistance = 2)
         {
