@@ -44,7 +44,7 @@ namespace FENLEVIA.Zwolnienia.Backend.Handlers.Commands
                 X509KeyStorageFlags.Exportable);
             ZlaSessionData session = _zlaSession.AssureSession(certificate, user.Username);
 
-            command.Success = !string.IsNullOrEmpty(session.SessionId);
+            command.Success = !string.IsNullOrEmpty(session?.SessionId);
             if (command.Success)
             {
                 _mpSession.Open(user.Username, user.Password);
