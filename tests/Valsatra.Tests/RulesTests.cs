@@ -76,6 +76,15 @@ namespace Valsatra.Tests
             Assert.Contains("Wskazania lekarskie muszą zostać podane", messages);
         }
 
+        [Fact]
+        public void Validator_ReportsAPairWithoutItsCopy()
+        {
+            var result = new ZlaValidator().ValidatePair(new FENLEVIA.Valsatra.Model.Documents.KedZlaPair(KeduSerializationTests.Zla(), null));
+
+            Assert.False(result.Success);
+            Assert.Contains("Para zla powinna zawierać oryginał i kopię", result.Entries.Select(e => e.Message));
+        }
+
         private static string[] Messages(FENLEVIA.Valsatra.Model.Documents.KedZla zla)
             => new ZlaValidator().ValidateZla(zla).Entries.Select(e => e.Message).ToArray();
     }
