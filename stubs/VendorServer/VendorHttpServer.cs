@@ -1,7 +1,7 @@
 // Stand-in for the vendor's servers, over HTTP on 127.0.0.1: the identity server's token endpoint
 // (connect/token, password and refresh grants, as IdentityModel's TokenClient calls it from
-// 001 IdentityTokenRequestor), the endpoints of 025 ValsatraServerClient that the back end calls, and the
-// publisher's mobile news feed read by 007 MpNewsFeedApiClient. Every answer comes from the request
+// IdentityTokenRequestor), the endpoints of ValsatraServerClient that the back end calls, and the
+// publisher's mobile news feed read by MpNewsFeedApiClient. Every answer comes from the request
 // and VendorState.
 using System;
 using System.IO;

@@ -12,7 +12,8 @@ using Xunit;
 namespace Client.Tests
 {
     /// <summary>
-    /// J1, J2, J3, J5, J13 from the 024 providers and persistors the view models call.
+    /// The account jobs (first start, login, certificate, workplace, settings) from the client
+    /// infrastructure's providers and persistors the view models call.
     /// </summary>
     [Collection(StandIns.Collection)]
     public class AccountJobsTests
@@ -25,7 +26,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J1_EmptySystem_CreatesTheUserFromTheCertificateFileAndLogsIn()
+        public void EmptySystem_CreatesTheUserFromTheCertificateFileAndLogsIn()
         {
             using (var client = new ClientKernel(_standIns))
             {
@@ -42,7 +43,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J2_Login_RemembersThePageAndProxyAndRefusesAWrongPassword()
+        public void Login_RemembersThePageAndProxyAndRefusesAWrongPassword()
         {
             using (var client = new ClientKernel(_standIns))
             {
@@ -62,7 +63,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J3_Certificate_IsTheSessionUsersAndIsReplacedByANewOne()
+        public void Certificate_IsTheSessionUsersAndIsReplacedByANewOne()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -76,7 +77,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J5_Workplace_ComesFromThePhysiciansWorkplacesAndIsSavedWithThePsychiatristFlag()
+        public void Workplace_ComesFromThePhysiciansWorkplacesAndIsSavedWithThePsychiatristFlag()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -94,7 +95,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J13_Settings_ShowThePhysicianOfTheLoggedInCertificate()
+        public void Settings_ShowThePhysicianOfTheLoggedInCertificate()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {

@@ -13,7 +13,8 @@ using Xunit;
 namespace Client.Tests
 {
     /// <summary>
-    /// J7 to J12 from the 024 providers and persistors, on ZLAs issued to the ZUS stand-in.
+    /// Issuing, browsing, preview, cancelling and the UPP from the client infrastructure's providers
+    /// and persistors, on ZLAs issued to the ZUS stand-in.
     /// </summary>
     [Collection(StandIns.Collection)]
     public class IssuingJobsTests
@@ -50,7 +51,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J7_Issuing_FindsThePatientValidatesAndSendsThePair()
+        public void Issuing_FindsThePatientValidatesAndSendsThePair()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -79,7 +80,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J8_J9_IssuedZla_IsListedForThePatientAndFoundByTheQuickFilterOnly()
+        public void IssuedZla_IsListedForThePatientAndFoundByTheQuickFilterOnly()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -101,7 +102,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J10_J12_Preview_RendersTheZlaAndItsUppAsHtml()
+        public void Preview_RendersTheZlaAndItsUppAsHtml()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {
@@ -118,7 +119,7 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void J11_Cancelling_IsPossibleOnceAndTellsTheListToReload()
+        public void Cancelling_IsPossibleOnceAndTellsTheListToReload()
         {
             using (var client = new ClientKernel(_standIns).LoggedIn(_standIns))
             {

@@ -19,8 +19,9 @@ using Xunit;
 namespace Vendor.Tests
 {
     /// <summary>
-    /// J1, J4, J6 through the program's modules against the vendor's side stand-in, hosted here on
-    /// the port of the test App.config settings.
+    /// The MP account check, the start page's messages and the version check through the
+    /// program's modules against the vendor's side stand-in, hosted here on the port of the test
+    /// App.config settings.
     /// </summary>
     public class VendorJobsTests : IDisposable
     {
@@ -50,7 +51,7 @@ namespace Vendor.Tests
         }
 
         [Fact]
-        public void J1_MpAccountCheck_AcceptsTheAccountsPasswordOnly()
+        public void MpAccountCheck_AcceptsTheAccountsPasswordOnly()
         {
             var validator = _kernel.Get<IMpAccountValidator>();
 
@@ -59,7 +60,7 @@ namespace Vendor.Tests
         }
 
         [Fact]
-        public void J1_CreatedUser_IsRegisteredWithTheVendorAndItsAccountStaysValidUntilRefused()
+        public void CreatedUser_IsRegisteredWithTheVendorAndItsAccountStaysValidUntilRefused()
         {
             var gateway = _kernel.Get<IQueryGateway>();
             Assert.False(gateway.Get<MpAccountValidationQuery, bool>(new MpAccountValidationQuery()));
@@ -82,7 +83,7 @@ namespace Vendor.Tests
         }
 
         [Fact]
-        public void J6_NewestVersion_IsTheServersNewestAndNoneWhenItHoldsNone()
+        public void NewestVersion_IsTheServersNewestAndNoneWhenItHoldsNone()
         {
             var provider = _kernel.Get<INewestAvailableVersionProvider>();
             Assert.Null(provider.Get());
@@ -96,7 +97,7 @@ namespace Vendor.Tests
         }
 
         [Fact]
-        public void J4_StartPage_GetsNewsAndVendorMessagesAsTheFeedsHoldThem()
+        public void StartPage_GetsNewsAndVendorMessagesAsTheFeedsHoldThem()
         {
             _state.Feeds["news"] = new List<FeedArticle>
             {

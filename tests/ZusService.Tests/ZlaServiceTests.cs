@@ -21,7 +21,7 @@ using Xunit;
 namespace ZusService.Tests
 {
     /// <summary>
-    /// The ZLA library (013) against the insurer's service stand-in hosted here.
+    /// The ZLA library (FENLEVIA.Valsatra) against the insurer's service stand-in hosted here.
     /// </summary>
     public class ZlaServiceTests : IDisposable, IZusProxyConfiguration
     {
