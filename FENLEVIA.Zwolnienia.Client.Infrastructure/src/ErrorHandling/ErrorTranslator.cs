@@ -39,16 +39,16 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.ErrorHandling
         {
             // Only one AggregateException level is unwrapped, and only its InnerException, which
             // is the first inner exception.
-            var ouex = ExtractExeception(ex);
-            var exType = ouex?.GetType();
+            var unwrapped = ExtractExeception(ex);
+            var exType = unwrapped?.GetType();
             // An AggregateException with no inner exception ends here.
-            if (ouex == null)
+            if (unwrapped == null)
             {
                 return Translations.Get("UnexpectedError");
             }
             if (_mappings.ContainsKey(exType))
             {
-                return _mappings[exType](ouex);
+                return _mappings[exType](unwrapped);
             }
             return Translations.Get("UnexpectedError");
         }
