@@ -21,14 +21,14 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
             // All spaces are removed, so "850 101 12345" is checked as "85010112345".
             var trimmed = text.Trim().Replace(" ", string.Empty);
             var isId = _peselValidator.Validate(trimmed);
-            var kornId = _peselValidator.Validate(trimmed);
+            var isPassportId = _peselValidator.Validate(trimmed);
             // A valid identifier goes into the first ZusInsuredPerson argument. Any other text
             // goes into the second.
             if (isId)
             {
                 return new PersonExtractionResultCDto(new ZusInsuredPerson(trimmed, null), true, false);
             }
-            return new PersonExtractionResultCDto(new ZusInsuredPerson(null, trimmed), isId, kornId);
+            return new PersonExtractionResultCDto(new ZusInsuredPerson(null, trimmed), isId, isPassportId);
         }
     }
 }
