@@ -10,7 +10,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business.Persistors
     public interface IUserSettingsPersistor
     {
         event Action<UserSettingsDto> Changed;
-        void SaveWorkplace(ZusWorkplaceDto workplaceNip);
+        void SaveWorkplace(ZusWorkplaceDto workplace);
         void SaveIsPsychiatrist(bool value);
     }
 }
