@@ -68,14 +68,14 @@ namespace FENLEVIA.Zwolnienia.Server.Api.Clients
         /// </summary>
         public PaginatedResult<ValsatraIssueDto> GetValsatraIssues(int pageNo, int pageSize, DateTime? from, DateTime? to)
         {
-            var u = new GetValsatraIssuesRequestModel { PageNo = pageNo, PageSize = pageSize, FromDate = from, ToDate = to };
-            return CreateHttpProxy().Post<GetValsatraIssuesRequestModel, PaginatedResult<ValsatraIssueDto>>(_getValsatraIssuesUrl, u);
+            var request = new GetValsatraIssuesRequestModel { PageNo = pageNo, PageSize = pageSize, FromDate = from, ToDate = to };
+            return CreateHttpProxy().Post<GetValsatraIssuesRequestModel, PaginatedResult<ValsatraIssueDto>>(_getValsatraIssuesUrl, request);
         }
 
         public PaginatedResult<UserDto> GetUsers(int pageNo, int pageSize)
         {
-            var u = new GetUsersRequestModel { PageNo = pageNo, PageSize = pageSize };
-            return CreateHttpProxy().Post<GetUsersRequestModel, PaginatedResult<UserDto>>(_getUsersUrl, u);
+            var request = new GetUsersRequestModel { PageNo = pageNo, PageSize = pageSize };
+            return CreateHttpProxy().Post<GetUsersRequestModel, PaginatedResult<UserDto>>(_getUsersUrl, request);
         }
 
         public ValsatraVersion GetLatestValsatraVersion()
