@@ -34,9 +34,9 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
             {
                 return null;
             }
-            var conc = pesels.Concat(rest).ToArray();
+            var conditions = pesels.Concat(rest).ToArray();
             // The conditions are joined with Or, so a record matches if any one condition matches.
-            return new ZusZlaPueFiltering(FilterLogicalConjuctionOperator.Or, conc);
+            return new ZusZlaPueFiltering(FilterLogicalConjuctionOperator.Or, conditions);
         }
         private IEnumerable<ZusZlaPueFilteringCondition> YieldPossibilities(string value)
         {
