@@ -10,8 +10,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
         /// </summary>
         public X509Certificate2 Read(string path, string key)
         {
-            var provider = new ExtendedCertificateProvider();
-            return provider.Import256CertificateFromFile(path, key);
+            return new ExtendedCertificateProvider().Import256CertificateFromFile(path, key);
         }
     }
 }
