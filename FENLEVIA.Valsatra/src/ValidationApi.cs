@@ -31,7 +31,7 @@ namespace FENLEVIA.Valsatra
 
             // Result codes "0" and "142" are both accepted; any other code fails here before the
             // validation result is wrapped.
-            CheckResponseResult(response, "0", "142");
+            CheckResponseResult(response, SuccessResultCode, "142");
 
             return new ZusValidationResultDto(validationResult);
         }
@@ -48,7 +48,7 @@ namespace FENLEVIA.Valsatra
 
             CheckSessionValidity(response);
 
-            CheckResponseResult(response, "0", "142");
+            CheckResponseResult(response, SuccessResultCode, "142");
 
             return new ZusValidationResultDto(validationResult);
         }
