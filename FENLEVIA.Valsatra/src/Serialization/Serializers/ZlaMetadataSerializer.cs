@@ -33,8 +33,8 @@ namespace FENLEVIA.Valsatra.Serialization.Serializers
             if (vIII == null)
                 return null;
 
-            var iustificationDate = new ZusDate(vIII.p1);
-            var creationDate = vIII.p2Specified ? new ZusDate(vIII.p2) : null;
+            var creationDate = new ZusDate(vIII.p1);
+            var signatureDate = vIII.p2Specified ? new ZusDate(vIII.p2) : null;
             var pastLeaveIssuingReason = vIII.p3;
             var canceld = vIII.p4 != null
                 ? new KedZlaIdentifier(vIII.p4.p1, vIII.p4.p2, ZusZlaDocumentType.Original)
@@ -42,17 +42,17 @@ namespace FENLEVIA.Valsatra.Serialization.Serializers
             var refered = vIII.p5 != null
                 ? new KedZlaIdentifier(vIII.p5.p1, vIII.p5.p2, ZusZlaDocumentType.Original)
                 : null;
-            // The stationary-stay argument is read from p7, the don't-send-to-payer field. The
-            // serialized p6 is not read back.
-            var stationaryStay = vIII.p7Specified ? vIII.p7 : (bool?)null;
+            // The don't-send-to-payer flag is read from p7. The serialized stationary-stay p6 is not
+            // read back.
+            var dontSendInformationToPayer = vIII.p7Specified ? vIII.p7 : (bool?)null;
 
             return new KedAdditionalInformation(
-                iustificationDate,
                 creationDate,
+                signatureDate,
                 pastLeaveIssuingReason,
                 canceld,
                 refered,
-                stationaryStay,
+                dontSendInformationToPayer,
                 null
                 );
         }
