@@ -253,8 +253,8 @@ namespace FENLEVIA.Valsatra.Validators
             // When there is no signature date, today is used. The number of days is the signature
             // date minus the leave start. With a signature on the 10th, a start on the 7th gives 3
             // and passes, and a start on the 14th gives -4 and passes.
-            var creationDateUnwrapped = zla.AdditionalInfo?.SignatureDate?.Date ?? DateTime.Today;
-            var days = (creationDateUnwrapped - leaveStart.Value).TotalDays;
+            var signatureDate = zla.AdditionalInfo?.SignatureDate?.Date ?? DateTime.Today;
+            var days = (signatureDate - leaveStart.Value).TotalDays;
             return days <= MaxDaysBefore && days >= -MaxDaysAfter;
         }
 
