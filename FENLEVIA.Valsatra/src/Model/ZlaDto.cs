@@ -25,7 +25,7 @@ namespace FENLEVIA.Valsatra.Model
             Id = new ZlaIdDto(zla?.SeriaZla, zla?.NumerZla);
             // The service record carries no birth date here, so the patient's Birthdate is always
             // null.
-            Patient = new ZlaPatientDto(zla?.PeselUbezpieczonego, zla?.PaszportUbezpieczonego, zla?.ImieUbezpieczonego, zla?.NazwiskoUbezpieczonego, (ZusDate)null);
+            Patient = new ZlaPatientDto(zla?.PeselUbezpieczonego, zla?.PaszportUbezpieczonego, zla?.ImieUbezpieczonego, zla?.NazwiskoUbezpieczonego, null);
             LeaveData = new ZlaLeaveDataDto(zla);
             Status = zla?.StatusZla;
 
@@ -33,7 +33,7 @@ namespace FENLEVIA.Valsatra.Model
             PayerId = new ZlaPayerIdDto(zla?.IdentyfikatorPlatnika, payerIdType);
             Physician = new ZlaPhysicianDto(zla?.ImieLekarza, zla?.NazwiskoLekarza, zla?.NpwzLekarza);
             // An empty or missing issue date maps to null rather than being parsed.
-            IssueDate = string.IsNullOrEmpty(zla?.DataWystawieniaZla) ? (ZusDate)null : new ZusDate(zla?.DataWystawieniaZla);
+            IssueDate = string.IsNullOrEmpty(zla?.DataWystawieniaZla) ? null : new ZusDate(zla?.DataWystawieniaZla);
         }
 
         private ZlaDto()
@@ -51,8 +51,8 @@ namespace FENLEVIA.Valsatra.Model
                 Patient = new ZlaPatientDto("1111111116", "ASD123456789", "Andrzej", "Nożownik", new DateTime(1980, 3, 5)),
                 LeaveData = new ZlaLeaveDataDto(
                    new ZusDatePeriod(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2)), 
-                   (ZusDatePeriod)null,
-                   (int?)null,
+                   null,
+                   null,
                    new ZlaCaretakerDto(RelativityDegree.Child, new DateTime(1999, 5, 5)),
                    "C20")
             };

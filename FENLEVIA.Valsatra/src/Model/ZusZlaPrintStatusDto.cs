@@ -14,9 +14,7 @@ namespace FENLEVIA.Valsatra.Model
         public ZusZlaPrintStatusDto(docTypeRef_StatusDruku input)
         {
             DocumentId = input?.SeriaNumer;
-            // The mapped value is cast to ZlaPrintStatus, so both enums must keep matching
-            // numbers.
-            Status = (ZlaPrintStatus)(input?.Status.ToLocalApi() ?? 0);
+            Status = input?.Status.ToLocalApi() ?? 0;
         }
 
     }

@@ -12,7 +12,7 @@ namespace FENLEVIA.Valsatra.Serialization.Serializers
             return new t_DPZLA
             {
                 p1Specified = payer.PayerId.Kind != null,
-                p1 = (t_TypIdPlatZLA)(payer.PayerId.Kind?.ToValsatraApi() ?? 0),
+                p1 = payer.PayerId.Kind?.ToValsatraApi() ?? 0,
                 p2 = payer.PayerId.IdentifierValue,
             };
         }
