@@ -70,9 +70,7 @@ namespace FENLEVIA.Valsatra
         public ZusDocumentCancellationNotificationResultDto NotifyZlaCancellation(IZlaSession session, string additionalInfo, string physicianWorkplaceCity, ZlaIdDto[] zlas)
         {
             var notifyApi = new NotifyCancellationApi(session);
-            var notifyResponse =
-                notifyApi.NotifyCancellation(additionalInfo, physicianWorkplaceCity, zlas);
-            return notifyResponse;
+            return notifyApi.NotifyCancellation(additionalInfo, physicianWorkplaceCity, zlas);
         }
     }
 }

@@ -179,8 +179,7 @@ namespace FENLEVIA.Valsatra.Conversion
             DateTime maxFrom = new DateTime(Math.Max(from.Ticks, sourceFrom.Ticks));
             DateTime minTo = new DateTime(Math.Min(to.Ticks, sourceTo.Ticks));
 
-            var period = new ZusDatePeriod(maxFrom, minTo);
-            return period;
+            return new ZusDatePeriod(maxFrom, minTo);
         }
 
         /// <summary>

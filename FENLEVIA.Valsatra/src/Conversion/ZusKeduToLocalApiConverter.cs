@@ -33,8 +33,7 @@ namespace FENLEVIA.Valsatra.Conversion
             string xml = kedu.KEDU?.KeduContent;
             var type = Recognize(xml);
 
-            var pair = new ZusKedu(xml, type, kedu.NrRef);
-            return pair;
+            return new ZusKedu(xml, type, kedu.NrRef);
         }
 
         /// <summary>

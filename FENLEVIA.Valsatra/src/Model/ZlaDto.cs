@@ -45,7 +45,7 @@ namespace FENLEVIA.Valsatra.Model
         /// </summary>
         public static ZlaDto Mock()
         {
-            var zlaDto = new ZlaDto
+            return new ZlaDto
             {
                 Id = new ZlaIdDto("AA", "512344"),
                 Patient = new ZlaPatientDto("1111111116", "ASD123456789", "Andrzej", "Nożownik", new DateTime(1980, 3, 5)),
@@ -56,7 +56,6 @@ namespace FENLEVIA.Valsatra.Model
                    new ZlaCaretakerDto(RelativityDegree.Child, new DateTime(1999, 5, 5)),
                    "C20")
             };
-              return zlaDto;
         }
     }
 }
