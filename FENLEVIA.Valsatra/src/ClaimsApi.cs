@@ -42,10 +42,10 @@ namespace FENLEVIA.Valsatra
 			if (zlaIds == null)
 				throw new ArgumentNullException(nameof(zlaIds));
 
-			docTypeRef_WeryfikacjaAkcjiZla[] span = null;
+			docTypeRef_WeryfikacjaAkcjiZla[] verifications = null;
 			var ids = GetDocumentIds(zlaIds);
-			var result = InvokeProxy(p => p.sprawdzMozliwoscAnulowania(SessionId, ids, out span));
-			var possibilities = HandleResponse(span, result);
+			var result = InvokeProxy(p => p.sprawdzMozliwoscAnulowania(SessionId, ids, out verifications));
+			var possibilities = HandleResponse(verifications, result);
 
 			// A null response array yields null rather than an empty array, so callers must check.
 			if (possibilities == null)
@@ -60,10 +60,10 @@ namespace FENLEVIA.Valsatra
 			if (azlaIds == null)
 				throw new ArgumentNullException(nameof(azlaIds));
 
-			docTypeRef_WeryfikacjaAkcjiZla[] span = null;
+			docTypeRef_WeryfikacjaAkcjiZla[] verifications = null;
 			var ids = GetDocumentIds(azlaIds);
-			var result = InvokeProxy(p => p.sprawdzMozliwoscUniewaznienia(SessionId, ids, out span));
-			var possibilities = HandleResponse(span, result);
+			var result = InvokeProxy(p => p.sprawdzMozliwoscUniewaznienia(SessionId, ids, out verifications));
+			var possibilities = HandleResponse(verifications, result);
 
 			if (possibilities == null)
 				return null;
@@ -77,10 +77,10 @@ namespace FENLEVIA.Valsatra
 			if (azlas == null)
 				throw new ArgumentNullException(nameof(azlas));
 
-			docTypeRef_WeryfikacjaAkcjiZla[] span = null;
+			docTypeRef_WeryfikacjaAkcjiZla[] verifications = null;
 			var ids = GetDocumentIds(azlas);
-			var result = InvokeProxy(p => p.sprawdzMozliwoscElektronizacji(SessionId, ids, out span));
-			var possibilities = HandleResponse(span, result);
+			var result = InvokeProxy(p => p.sprawdzMozliwoscElektronizacji(SessionId, ids, out verifications));
+			var possibilities = HandleResponse(verifications, result);
 
 			if (possibilities == null)
 				return null;

@@ -139,8 +139,8 @@ namespace FENLEVIA.Valsatra
         public ZusInsuredPersonDto GetInsuredPersonData(ZusInsuredPerson person, AccessContext accessContext)
         {
             GeneratedProxies._2019_09_20.docTypeRef_Rezultat res = null;
-            GeneratedProxies._2019_09_20.docTypeRef_kmdk_Ubezpieczony ress = InvokeProxy(proxy => proxy.pobierzDaneUbezpieczonego(SessionId, person.ToValsatraApi(), accessContext.ToValsatraApi(), out res));
-            var ret = HandleResponse(ress, res);
+            GeneratedProxies._2019_09_20.docTypeRef_kmdk_Ubezpieczony insured = InvokeProxy(proxy => proxy.pobierzDaneUbezpieczonego(SessionId, person.ToValsatraApi(), accessContext.ToValsatraApi(), out res));
+            var ret = HandleResponse(insured, res);
             if (ret == null) return null;
             return new ZusInsuredPersonDto(ret);
         }
@@ -155,7 +155,7 @@ namespace FENLEVIA.Valsatra
             bool totalCountSpecified = false;
             GeneratedProxies._2019_09_20.docTypeRef_NumerStatystycznyChoroby[] codes = null;
 
-            var ress = InvokeProxy(proxy => proxy.pobierzKodChoroby(
+            var result = InvokeProxy(proxy => proxy.pobierzKodChoroby(
                 SessionId,
                 serializedZusPag,
                 serializedZusSort,
@@ -169,7 +169,7 @@ namespace FENLEVIA.Valsatra
             // null-conditional chain keeps the projection from throwing before HandleResponse sees
             // the result.
             var ret = codes?.Select(x => new ZusStatisticalDiseaseCodeDto(x))?.ToArray();
-            ret = HandleResponse(ret, ress);
+            ret = HandleResponse(ret, result);
 
             // The page window echoes the request's RecordsFrom and RecordsCount, not what came
             // back. totalCount stays 0 when totalCountSpecified is false; the flag is not checked

@@ -17,26 +17,26 @@ namespace FENLEVIA.Valsatra {
         /// passed on as a null list, and null entries become null list items.
         /// </summary>
         public ZusDocumentCancellationNotificationResultDto NotifyCancellation(string additionalInfo, string workplace, params ZlaIdDto[] zlaIds) {
-            docTypeRef_NotyfikujAnulowanieZlaIn an = ConvertTo(zlaIds, workplace, additionalInfo);
+            docTypeRef_NotyfikujAnulowanieZlaIn request = ConvertTo(zlaIds, workplace, additionalInfo);
             string status = null;
             docTypeRef_WynikNotyfikacjiPlatnik[] res = null;
             // status and res are filled only by the proxy call's out parameters; the
             // docTypeRef_Rezultat it returns is not read here.
-            this.InvokeProxy<docTypeRef_Rezultat>((zuschannelgabinetowezla p) => p.notyfikujAnulowanieZla(SessionId, an, out status, out res));
+            this.InvokeProxy<docTypeRef_Rezultat>((zuschannelgabinetowezla p) => p.notyfikujAnulowanieZla(SessionId, request, out status, out res));
             return _cancellationResultSerializer.Deserialize(res, status);
         }
-        private docTypeRef_NotyfikujAnulowanieZlaIn ConvertTo(ZlaIdDto[] kedu, string workplaceCity, string additionalInfoFromPhysician = null) {
+        private docTypeRef_NotyfikujAnulowanieZlaIn ConvertTo(ZlaIdDto[] zlaIds, string workplaceCity, string additionalInfoFromPhysician = null) {
             return new docTypeRef_NotyfikujAnulowanieZlaIn() {
                 DodatkoweInformacje = additionalInfoFromPhysician,
                 MiejsceWykonywaniaZawodu = workplaceCity,
-                SeriaNumerZla = kedu != null ? kedu.Select(k => CrawlDocumentId(k)).ToArray() : null
+                SeriaNumerZla = zlaIds != null ? zlaIds.Select(k => ToSeriesNumber(k)).ToArray() : null
             };
         }
         /// <summary>
         /// Maps a certificate id to the proxy's series/number pair, returning null for a null id so
         /// the array keeps its length and order.
         /// </summary>
-        private docTypeRef_SeriaNumerZla CrawlDocumentId(ZlaIdDto k) {
+        private docTypeRef_SeriaNumerZla ToSeriesNumber(ZlaIdDto k) {
             if (k == null) {
                 return null;
             }

@@ -61,8 +61,8 @@ namespace FENLEVIA.Valsatra
                 }).ToArray()
             };
 
-            var bret = InvokeProxy(p => p.pobierzSeriaNumerZla(req));
-            var res = HandleResponse(bret, bret.Rezultat);
+            var response = InvokeProxy(p => p.pobierzSeriaNumerZla(req));
+            var res = HandleResponse(response, response.Rezultat);
             // A null result gives a null return rather than an empty array.
             if (res == null) return null;
 

@@ -70,9 +70,9 @@ namespace FENLEVIA.Valsatra.Serialization.Serializers
             var additionalInfo = _metadataSerializer.Deserialize(kedZla.VIII);
             // The local identifier stays null and the service's document id is attached after
             // construction.
-            var kedZla2 = new KedZla(null, documentId, patient, leave, payer, physician, subject, additionalInfo);
-            kedZla2.AttachId(kedZla.id_dokumentu);
-            return kedZla2;
+            var zla = new KedZla(null, documentId, patient, leave, payer, physician, subject, additionalInfo);
+            zla.AttachId(kedZla.id_dokumentu);
+            return zla;
         }
 
     }
