@@ -40,7 +40,7 @@ namespace FENLEVIA.Valsatra
         /// <param name="issueMode">Issue mode.</param>
         /// <param name="documents">Documents to send.</param>
         /// <returns>Sending document results.</returns>
-        /// <exception cref="ValsaTraApiValidationException">If documents do not pass internal ZLA API validation.</exception>
+        /// <exception cref="ValsaTraValidationException">If documents do not pass internal ZLA API validation.</exception>
         public ZusDocumentsSendResultDto Send(IssueMode issueMode, params ZusKedu[] documents)
         {
             // A null array stays null here and is rejected by the private overload, so callers get
