@@ -7,10 +7,10 @@ namespace FENLEVIA.Encryption.Service.Symmetric
     {
         public byte[] GenerateKeyBytes()
         {
-            using (var rijndael = new AesCryptoServiceProvider())
+            using (var aes = new AesCryptoServiceProvider())
             {
-                rijndael.GenerateKey();
-                return rijndael.Key;
+                aes.GenerateKey();
+                return aes.Key;
             }
         }
 
@@ -21,10 +21,10 @@ namespace FENLEVIA.Encryption.Service.Symmetric
 
         public byte[] GenerateIvBytes()
         {
-            using (var rijndael = new AesCryptoServiceProvider())
+            using (var aes = new AesCryptoServiceProvider())
             {
-                rijndael.GenerateIV();
-                return rijndael.IV;
+                aes.GenerateIV();
+                return aes.IV;
             }
         }
 
