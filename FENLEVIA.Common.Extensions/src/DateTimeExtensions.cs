@@ -76,8 +76,8 @@ namespace FENLEVIA.Common.Extensions
             // The kind is cleared so the conversion uses the custom zone instead of the value's
             // own kind.
             DateTime kinded = DateTime.SpecifyKind(dt, DateTimeKind.Unspecified);
-            TimeZoneInfo estZone = TimeZoneInfo.CreateCustomTimeZone("temporary zone", diff, "temporary", "temporary");
-            return TimeZoneInfo.ConvertTimeToUtc(kinded, estZone);
+            TimeZoneInfo customZone = TimeZoneInfo.CreateCustomTimeZone("temporary zone", diff, "temporary", "temporary");
+            return TimeZoneInfo.ConvertTimeToUtc(kinded, customZone);
         }
 
         /// <summary>
