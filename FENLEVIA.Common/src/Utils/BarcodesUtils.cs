@@ -42,7 +42,7 @@ namespace FENLEVIA.Common.Utils {
       if (!IsCodabar(value)) throw new ArgumentException(StringUtils.FormatArgs("Value {0} is not a valid codabar", value), "value");
 
       if (value.Length == 11)
-        value = StringUtils.Left(StringUtils.Right(value, 10), 9);
+        value = StringUtils.Left(StringUtils.Right(value, 10), CodabarLength);
 
       value = StringUtils.FormatArgs("{0}{1}", value.Substring(0, 3), value.Substring(4, 4));
 
@@ -57,7 +57,7 @@ namespace FENLEVIA.Common.Utils {
       if (StringUtils.IsNullOrEmpty(value)) throw new ArgumentNullException("value");
 
       if (value.Length == 11)
-        value = StringUtils.Left(StringUtils.Right(value, 10), 9);
+        value = StringUtils.Left(StringUtils.Right(value, 10), CodabarLength);
 
       int valueI = StringUtils.ToInt32(value.Substring(3, 1));
       int valueII = StringUtils.ToInt32(StringUtils.Right(value, 1));
@@ -75,7 +75,7 @@ namespace FENLEVIA.Common.Utils {
       if (StringUtils.IsNullOrEmpty(value)) throw new ArgumentNullException("value");
 
       if (value.Length == 11)
-        value = StringUtils.Left(StringUtils.Right(value, 10), 9);
+        value = StringUtils.Left(StringUtils.Right(value, 10), CodabarLength);
 
       int result = 10 - (StringUtils.ToInt32(value.Substring(2, 1)) * 3 + StringUtils.ToInt32(value.Substring(1, 1)) + StringUtils.ToInt32(StringUtils.Left(value, 1)) * 3) % 10;
       if (result == 10) result = 0;
@@ -91,7 +91,7 @@ namespace FENLEVIA.Common.Utils {
       if (StringUtils.IsNullOrEmpty(value)) throw new ArgumentNullException("value");
 
       if (value.Length == 11)
-        value = StringUtils.Left(StringUtils.Right(value, 10), 9);
+        value = StringUtils.Left(StringUtils.Right(value, 10), CodabarLength);
 
       int result = 10 - (StringUtils.ToInt32(value.Substring(7, 1)) * 3 + StringUtils.ToInt32(value.Substring(6, 1)) + StringUtils.ToInt32(value.Substring(5, 1)) * 3 + StringUtils.ToInt32(value.Substring(4, 1))) % 10;
       if (result == 10) result = 0;
