@@ -368,8 +368,7 @@ namespace FENLEVIA.Common
 
 		protected T HandleError<T>(T defaultValue, Func<T> func)
 		{
-			var r = this.HandleError(defaultValue, func, null);
-			return r;
+			return this.HandleError(defaultValue, func, null);
 		}
 
 		protected T HandleError<T>(T defaultValue, Func<T> func, Action<Exception> onError)
@@ -678,8 +677,7 @@ namespace FENLEVIA.Common
 
 		protected bool HasSessionData(TEventArgs eventArgs, String key)
 		{
-			var b = eventArgs.ComponentsData.ContainsKey((TComponent)this) && eventArgs.ComponentsData[(TComponent)this].ContainsKey(key);
-			return b;
+			return eventArgs.ComponentsData.ContainsKey((TComponent)this) && eventArgs.ComponentsData[(TComponent)this].ContainsKey(key);
 		}
 
 		protected T SessionData<T>(TEventArgs eventArgs, String key)
