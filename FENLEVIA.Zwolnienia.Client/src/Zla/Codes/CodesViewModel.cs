@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Counter = FENLEVIA.Valsatra.Model.Documents.DocumentEntities.LeaveCode;
 
 namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
 {
@@ -91,7 +90,7 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
    }
   }
   public string CodesDisplay => GetCodesString();
-  public CodesViewModel(BaseInjectionParameters p, ICodesForIcd10Provider codeSuggestionsProvider, Counter[] codes = null, Action onValidatedValuesChanged = null) : base(p, onValidatedValuesChanged)
+  public CodesViewModel(BaseInjectionParameters p, ICodesForIcd10Provider codeSuggestionsProvider, LeaveCode[] codes = null, Action onValidatedValuesChanged = null) : base(p, onValidatedValuesChanged)
   {
    _codeSuggestionsProvider = codeSuggestionsProvider;
    if (codes != null)
@@ -137,32 +136,32 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
   /// <summary>
   /// A null array clears all five flags.
   /// </summary>
-  private void SetCodes(Counter[] codes, bool performValidation = false)
+  private void SetCodes(LeaveCode[] codes, bool performValidation = false)
   {
-   _A = codes?.Contains(Counter.A) == true;
-   _B = codes?.Contains(Counter.B) == true;
-   _C = codes?.Contains(Counter.C) == true;
-   _D = codes?.Contains(Counter.D) == true;
-   _E = codes?.Contains(Counter.E) == true;
+   _A = codes?.Contains(LeaveCode.A) == true;
+   _B = codes?.Contains(LeaveCode.B) == true;
+   _C = codes?.Contains(LeaveCode.C) == true;
+   _D = codes?.Contains(LeaveCode.D) == true;
+   _E = codes?.Contains(LeaveCode.E) == true;
    OnSet(performValidation);
   }
-  public Counter[] Get()
+  public LeaveCode[] Get()
   {
    var c = YieldCodes().ToArray();
    return c;
   }
-  private IEnumerable<Counter> YieldCodes()
+  private IEnumerable<LeaveCode> YieldCodes()
   {
    if (A)
-    yield return Counter.A;
+    yield return LeaveCode.A;
    if (B)
-    yield return Counter.B;
+    yield return LeaveCode.B;
    if (C)
-    yield return Counter.C;
+    yield return LeaveCode.C;
    if (D)
-    yield return Counter.D;
+    yield return LeaveCode.D;
    if (E)
-    yield return Counter.E;
+    yield return LeaveCode.E;
   }
   /// <summary>
   /// For example, A, C and D selected display as "A / C / D". With nothing selected the display is
