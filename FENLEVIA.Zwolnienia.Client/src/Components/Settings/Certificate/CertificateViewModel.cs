@@ -25,7 +25,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.Settings.Certificate
         {
             // The change dialog calls OnCreated only after a new user is created.
             var viewModel = await _e.ExecuteAsync(() => _createUserFactory.Create(OnCreated));
-            _n.RequestDialog((IPage)viewModel);
+            _n.RequestDialog(viewModel);
         }
 
         private void OnCreated()
