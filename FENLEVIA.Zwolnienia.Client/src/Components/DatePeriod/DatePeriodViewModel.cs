@@ -153,8 +153,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.DatePeriod
 
             var from = From.HasValue ? new ZusDate(From.Value) : null;
             var to = To.HasValue ? new ZusDate(To.Value) : null;
-            var period = new ZusDatePeriod(from, to);
-            return period;
+            return new ZusDatePeriod(from, to);
         }
 
         protected override void OnDisposing()

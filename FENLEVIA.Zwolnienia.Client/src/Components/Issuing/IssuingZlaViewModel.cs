@@ -214,8 +214,7 @@ namespace FENLEVIA.Zwolnienia.Client.Components.Issuing
         private KedPayer CreatePayer(ZusPayerDto payerDto)
         {
             var payerId = GetPayerId(payerDto);
-            var payer =  new KedPayer(GetPayerIdType(payerDto), payerId);
-            return payer;
+            return new KedPayer(GetPayerIdType(payerDto), payerId);
         }
 
         private string GetPayerId(ZusPayerDto payerDto)

@@ -147,8 +147,7 @@ namespace FENLEVIA.Zwolnienia.Client.Zla.Codes
   }
   public LeaveCode[] Get()
   {
-   var c = YieldCodes().ToArray();
-   return c;
+   return YieldCodes().ToArray();
   }
   private IEnumerable<LeaveCode> YieldCodes()
   {
