@@ -56,7 +56,7 @@ namespace FENLEVIA.WPF.Components.NinjectBoostrapper
                 .To<NotifyDataErrorInfoValidator>();
         }
 
-        public static void BindFoos(IKernel kernel)
+        public static void BindDefaultErrorHandling(IKernel kernel)
         {
             kernel.Bind<IErrorHandler>()
                   .To<FooErrorHandler>();
