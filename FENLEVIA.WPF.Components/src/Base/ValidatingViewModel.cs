@@ -101,7 +101,7 @@ namespace FENLEVIA.WPF.Components.Base
 
         protected override void OnDisposing()
         {
-            ((IDisposable)_v).Dispose();
+            _v.Dispose();
             // Drops the parent callback so a disposed model cannot notify its parent or keep it
             // alive.
             _onValidationChanged = null;
