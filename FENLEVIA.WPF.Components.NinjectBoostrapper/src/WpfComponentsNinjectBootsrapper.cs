@@ -59,10 +59,10 @@ namespace FENLEVIA.WPF.Components.NinjectBoostrapper
         public static void BindDefaultErrorHandling(IKernel kernel)
         {
             kernel.Bind<IErrorHandler>()
-                  .To<FooErrorHandler>();
+                  .To<DefaultErrorHandler>();
 
             kernel.Bind<IErrorTranslator>()
-                  .To<FooErrorTranslator>();
+                  .To<DefaultErrorTranslator>();
         }
     }
 }

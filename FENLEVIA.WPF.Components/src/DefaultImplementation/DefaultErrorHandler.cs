@@ -8,12 +8,12 @@ namespace FENLEVIA.WPF.Components.DefaultImplementation
   /// Plain error handler: runs the action with the indicator busy, and hands a failure, translated,
   /// to the object showing errors, returning the fallback instead.
   /// </summary>
-  public class FooErrorHandler : IErrorHandler
+  public class DefaultErrorHandler : IErrorHandler
   {
     private readonly IHandleErrors _handler;
     private readonly IErrorTranslator _translator;
 
-    public FooErrorHandler(IHandleErrors handler, IErrorTranslator translator)
+    public DefaultErrorHandler(IHandleErrors handler, IErrorTranslator translator)
     {
       _handler = handler;
       _translator = translator;

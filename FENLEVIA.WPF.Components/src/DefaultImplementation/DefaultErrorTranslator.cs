@@ -6,7 +6,7 @@ namespace FENLEVIA.WPF.Components.DefaultImplementation
   /// <summary>
   /// Plain translator: the innermost exception's message.
   /// </summary>
-  public class FooErrorTranslator : IErrorTranslator
+  public class DefaultErrorTranslator : IErrorTranslator
   {
     public string Translate(Exception ex)
     {
