@@ -20,11 +20,11 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Applications
             };
 
             // Disposing the Process releases only the handle; the started program keeps running.
-            using (var ex = Process.Start(startInfo))
+            using (var process = Process.Start(startInfo))
             {
                 // Process.Start can return null, for example when shell execution reuses an
                 // already running process.
-                if (ex == null)
+                if (process == null)
                 {
                     throw new Exception("Process " + startInfo.FileName + " cannot be started");
                 }
@@ -33,7 +33,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Applications
                 {
                     // WaitForInputIdle throws for programs without a message loop or graphical
                     // interface.
-                    ex.WaitForInputIdle();
+                    process.WaitForInputIdle();
                 }
             }
         }
