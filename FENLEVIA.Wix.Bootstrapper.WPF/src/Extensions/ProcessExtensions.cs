@@ -35,9 +35,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Extensions
             Logger.Log($"Trying to close process {process.ProcessName}(PID {process.Id}).");
 
             var awaiter = new ProcessAwaiter(process);
-            var result = await awaiter.CloseProcessAndAwaitExit(TimeSpan.FromSeconds(10)).ConfigureAwait(false);
-
-            return result;
+            return await awaiter.CloseProcessAndAwaitExit(TimeSpan.FromSeconds(10)).ConfigureAwait(false);
         }
 
         public static void KillProcess(this Process process)

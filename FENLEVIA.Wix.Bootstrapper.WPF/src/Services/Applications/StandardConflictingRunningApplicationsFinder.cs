@@ -147,9 +147,7 @@ namespace FENLEVIA.Wix.Bootstrapper.WPF.Services.Applications
 
             // Parents are compared by Id, since Process instances from separate lookups are never
             // the same object.
-            var filteredProcesses = processes.Where(x => parents.All(y => y.Id != x.Id)).ToList();
-
-            return filteredProcesses;
+            return processes.Where(x => parents.All(y => y.Id != x.Id)).ToList();
         }
 
         private IEnumerable<Process> GetChildProcesses(Process process)
