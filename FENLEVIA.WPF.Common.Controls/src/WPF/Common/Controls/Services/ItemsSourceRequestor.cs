@@ -92,16 +92,16 @@ namespace FENLEVIA.WPF.Common.Controls.Services
                 return newItemsSource.Cast<object>().Take(_maxItemsCount.Value)?.ToArray();
         }
 
-        private async Task<IEnumerable> GetItemsSourceAsync(string v)
+        private async Task<IEnumerable> GetItemsSourceAsync(string input)
         {
             var providerCopy = _context.ItemsSourceProvider;
 
-            var propertyDriven = await Task.Factory.StartNew(() => providerCopy?.Invoke(v)) ?? Enumerable.Empty<object>();
+            var propertyDriven = await Task.Factory.StartNew(() => providerCopy?.Invoke(input)) ?? Enumerable.Empty<object>();
 
             if (!_context.CanRequestData())
                 return propertyDriven;
 
-            var args = new DataRequestedEventArgs(v);
+            var args = new DataRequestedEventArgs(input);
             await Task.Factory.StartNew(() => _context.RequestData(args));
 
             var eventDriven = args.Results ?? Enumerable.Empty<object>();
