@@ -8,6 +8,6 @@ namespace FENLEVIA.Encryption
         internal const int KeyLength = 2048;
 
         internal static Func<HashAlgorithm> HashAlgorithProvider { get; } =
-            () => new SHA1CryptoServiceProvider();
+            () => new SHA256CryptoServiceProvider();
     }
 }
