@@ -44,8 +44,8 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
                 ("CanSave", typeof(bool), typeof(MpEditor), new FrameworkPropertyMetadata(true, OnCanSaveChanged));
 
         /// <summary>
-        /// Defaults to true. A change triggers a Notify on EditCommand only; the edit command built
-        /// in the constructor has no can-execute check of its own.
+        /// Defaults to true. A change triggers a Notify on EditCommand, so bound buttons query
+        /// CanEdit again.
         /// </summary>
         public static readonly DependencyProperty CanEditProperty =
             DependencyProperty.Register
@@ -71,7 +71,7 @@ namespace FENLEVIA.WPF.Common.Controls.Controls
         /// </summary>
         public MpEditor()
         {
-            EditCommand = new CallbackCommand(async p => await RequestEditionAsync());
+            EditCommand = new CallbackCommand(async p => await RequestEditionAsync(), p => CanEdit);
             SaveCommand = new CallbackCommand(async p => await RequestSaveAsync(), p => CanSave);
             CancelCommand = new CallbackCommand(async p => await RequestCancellationAsync());
         }
