@@ -6,15 +6,19 @@ using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using FENLEVIA.Valsatra;
 using FENLEVIA.Valsatra.Exceptions;
+using FENLEVIA.Valsatra.FluentBuilders.Builders;
+using FENLEVIA.Valsatra.FluentFlows;
 using FENLEVIA.Valsatra.Infrastructure;
 using FENLEVIA.Valsatra.Model;
 using FENLEVIA.Valsatra.Model.Common;
 using FENLEVIA.Valsatra.Model.Documents;
 using FENLEVIA.Valsatra.Model.Documents.DocumentEntities;
 using FENLEVIA.Valsatra.Model.Enums;
+using FENLEVIA.Valsatra.NumberProvider;
 using FENLEVIA.Valsatra.GeneratedProxies._2019_09_20;
 using FENLEVIA.Valsatra.Session;
 using FENLEVIA.Valsatra.Signature;
+using FENLEVIA.Signature.XadesBes;
 using Signature.Tests;
 using Xunit;
 
@@ -101,6 +105,18 @@ namespace ZusService.Tests
                 Assert.Null(sessionId);
                 Assert.Equal(ZusServiceState.LoginRefused, result.Kod);
             }
+        }
+
+        [Fact]
+        public void FluentFlow_SignsWithTheCertificateItWasGiven()
+        {
+            var azla = new ZusAzlaBuilder("ZY", "12345678").ByPhysician("1234567", "Jan", "Kowalski").Canceling("2", "Pomyłka").Build();
+            ZusKedu[] kedu = null;
+
+            new FluentZla(Certificate("CN=Jan Kowalski"), new InMemoryZlaSessionStorage())
+                .Create(new MockUniqueDocumentIdsProvider()).ForCancel(azla).AsSendable().Then(k => kedu = k);
+
+            Assert.True(new XadesBesXmlCertificateSignatureValidator().VerifyXml(Assert.Single(kedu).XmlContent, false));
         }
     }
 }

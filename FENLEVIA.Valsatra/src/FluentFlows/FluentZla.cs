@@ -21,13 +21,13 @@ namespace FENLEVIA.Valsatra.FluentFlows
         private readonly ISignatureProvider _signatureProvider;
 
         /// <summary>
-        /// The session always uses the default proxy configuration. The storage decides where
-        /// session state is kept.
+        /// The session always uses the default proxy configuration and signs with the given
+        /// provider. The storage decides where session state is kept.
         /// </summary>
         public FluentZla(ISignatureProvider signatureProvider, IZlaSessionStorage storage)
         {
             _signatureProvider = signatureProvider;
-            _zlaSession = new ZlaSession(new DefaultZusProxyConfiguration(), storage);
+            _zlaSession = new ZlaSession(new DefaultZusProxyConfiguration(), storage, signatureProvider);
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace FENLEVIA.Valsatra.Session
         private const int InactiveMinutesDuration = 10;
         private readonly IZusProxyConfiguration _proxyConfiguration;
         private readonly IZlaSessionStorage _sessionStorage;
+        private readonly ISignatureProvider _signatureProvider;
         public X509Certificate2 Certificate { get; private set; }
         /// <summary>
         /// Serialises session checks and logins so concurrent callers do not start parallel logins.
@@ -24,8 +25,12 @@ namespace FENLEVIA.Valsatra.Session
         private readonly SemaphoreSlim _startSemaphore = new SemaphoreSlim(1);
 
 
+        /// <summary>
+        /// The provider given to the constructor, if any; otherwise one signing with the
+        /// certificate of the last login.
+        /// </summary>
         public ISignatureProvider CreateSignatureProvider()
-            => new SoapSignatureProvider(Certificate);
+            => _signatureProvider ?? new SoapSignatureProvider(Certificate);
 
         public IZusProxyProvider CreateProxyProvider()
             => new ZusProxyProvider(_proxyConfiguration);
@@ -37,6 +42,12 @@ namespace FENLEVIA.Valsatra.Session
         {
             _proxyConfiguration = proxyConfiguration;
             _sessionStorage = sessionStorage;
+        }
+
+        public ZlaSession(IZusProxyConfiguration proxyConfiguration, IZlaSessionStorage sessionStorage,
+            ISignatureProvider signatureProvider) : this(proxyConfiguration, sessionStorage)
+        {
+            _signatureProvider = signatureProvider;
         }
 
         public ZlaSessionData GetSessionData()
