@@ -22,11 +22,13 @@ namespace Client.Tests
         }
 
         [Fact]
-        public void TextIsAPeselOnlyWithItsCheckDigit()
+        public void TextIsAPeselOrPassportOnlyWithItsCheckDigit()
         {
             var extractor = new PersonIdentifierExtractor();
             Assert.Equal("44051401458", extractor.ExtractPerson(" 440 514 01458 ").Person.Pesel);
             Assert.Equal("44051401459", extractor.ExtractPerson("44051401459").Person.Passport);
+            Assert.True(extractor.ExtractPerson("ZS 0000177").IsPassportValid);
+            Assert.False(extractor.ExtractPerson("ZS0000178").IsPassportValid);
             Assert.Null(extractor.ExtractPerson("  "));
 
             var ksi = new KsiTextFilterToConditionsParser().Parse("44051401458 kowal");

@@ -7,9 +7,11 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
     public class PersonIdentifierExtractor : IPersonIdentifierExtractor
     {
         private readonly PeselValidator _peselValidator;
+        private readonly PolishPassportValidator _passportValidator;
         public PersonIdentifierExtractor()
         {
             _peselValidator = new PeselValidator();
+            _passportValidator = new PolishPassportValidator();
         }
         public PersonExtractionResultCDto ExtractPerson(string text)
         {
@@ -21,7 +23,7 @@ namespace FENLEVIA.Zwolnienia.Client.Infrastructure.Business
             // All spaces are removed, so "850 101 12345" is checked as "85010112345".
             var trimmed = text.Trim().Replace(" ", string.Empty);
             var isId = _peselValidator.Validate(trimmed);
-            var isPassportId = _peselValidator.Validate(trimmed);
+            var isPassportId = _passportValidator.Validate(trimmed);
             // A valid identifier goes into the first ZusInsuredPerson argument. Any other text
             // goes into the second.
             if (isId)
